@@ -1,5 +1,3 @@
-using GesFicCom.clases;
-using GesFicCom.utils;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
