@@ -9,74 +9,95 @@ using System.Windows.Forms;
 namespace Tests
 {
     /// <summary>
+    /// An answer to a modal form: whether it is the form meant, and what to do on it.
+    /// </summary>
+    public class Respuesta
+    {
+        public Func<Form, bool> Es;
+        public Action<Form> Hacer;
+    }
+
+    /// <summary>
     /// Answers the modal forms (message boxes, file dialogs, the program's own dialogs) that an
     /// action opens, from a WinForms Timer on the calling thread, so no test waits on a dialog.
-    /// Each answer is tried on the topmost modal form in turn; a message box that the next answer
-    /// does not take is accepted with its first button. Every message box text is kept in
-    /// Mensajes. A modal form that no answer takes is cancelled and fails the call.
+    /// The answers are taken in order on the topmost modal form; a message box that the next
+    /// answer is not meant for is accepted with its first button. Every message box text is kept
+    /// in Mensajes. A modal form that no answer is meant for is cancelled and fails the call.
+    /// The steps run from the form's message loop (Mono does not tick a Timer again while its
+    /// Tick runs), so a dialog they open in turn is answered too.
     /// </summary>
     public class Dialogos
     {
         public List<string> Mensajes = new List<string>();
-        private readonly Queue<Func<Form, bool>> respuestas;
-        private readonly List<string> sinRespuesta = new List<string>();
+        private readonly Queue<Respuesta> respuestas;
+        private readonly List<string> errores = new List<string>();
+        private readonly Dictionary<Form, int> atendidos = new Dictionary<Form, int>();
 
-        private Dialogos(Func<Form, bool>[] respuestas)
+        private Dialogos(Respuesta[] respuestas)
         {
-            this.respuestas = new Queue<Func<Form, bool>>(respuestas);
+            this.respuestas = new Queue<Respuesta>(respuestas);
         }
 
-        public static Dialogos Responder(Action accion, params Func<Form, bool>[] respuestas)
+        public static Dialogos Responder(Action accion, params Respuesta[] respuestas)
         {
             Dialogos d = new Dialogos(respuestas);
-            using (Timer timer = new Timer { Interval = 100 })
+            using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) => d.Atender();
                 timer.Start();
                 accion();
                 timer.Stop();
             }
-            if (d.sinRespuesta.Count > 0)
-                throw new InvalidOperationException("Diálogos sin respuesta: " + string.Join(" | ", d.sinRespuesta) + " | mensajes: " + string.Join(" | ", d.Mensajes));
+            if (d.errores.Count > 0)
+                throw new InvalidOperationException(string.Join(" | ", d.errores) + " | mensajes: " + string.Join(" | ", d.Mensajes));
             if (d.respuestas.Count > 0)
                 throw new InvalidOperationException(d.respuestas.Count + " respuestas sin usar; mensajes: " + string.Join(" | ", d.Mensajes));
             return d;
         }
 
-        private bool atendiendo;
-
         private void Atender()
         {
-            if (atendiendo) return;
             Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
             if (form == null) return;
-            atendiendo = true;
-            try
+            if (atendidos.ContainsKey(form))
             {
-                string texto = Texto(form);
-                if (texto != null) Mensajes.Add(texto);
-                if (respuestas.Count > 0 && respuestas.Peek()(form))
+                // Still open two seconds after its answer: it did not take it.
+                if (++atendidos[form] == 40)
                 {
-                    respuestas.Dequeue();
-                }
-                else if (texto != null)
-                {
-                    form.Controls.OfType<Button>().First().PerformClick();
-                }
-                else
-                {
-                    sinRespuesta.Add(form.GetType().Name + " '" + form.Text + "'");
+                    errores.Add("no se cerró: " + form.GetType().Name + " '" + form.Text + "'");
                     form.DialogResult = DialogResult.Cancel;
                 }
+                return;
             }
-            finally
+            atendidos[form] = 0;
+            string texto = Texto(form);
+            if (texto != null) Mensajes.Add(texto);
+            Action<Form> hacer;
+            if (respuestas.Count > 0 && respuestas.Peek().Es(form))
+                hacer = respuestas.Dequeue().Hacer;
+            else if (texto != null)
+                hacer = f => f.Controls.OfType<Button>().First().PerformClick();
+            else
             {
-                atendiendo = false;
+                errores.Add("sin respuesta: " + form.GetType().Name + " '" + form.Text + "'");
+                hacer = f => f.DialogResult = DialogResult.Cancel;
             }
+            form.BeginInvoke((MethodInvoker)(() =>
+            {
+                try
+                {
+                    hacer(form);
+                }
+                catch (Exception ex)
+                {
+                    errores.Add(form.GetType().Name + ": " + ex);
+                    if (!form.IsDisposed) form.DialogResult = DialogResult.Cancel;
+                }
+            }));
         }
 
         /// <summary>
-        /// The text of a message box, or null for any other form.
+        /// The caption and text of a message box, or null for any other form.
         /// </summary>
         public static string Texto(Form form)
         {
@@ -94,61 +115,57 @@ namespace Tests
         }
 
         /// <summary>
-        /// Answers a message box whose text holds the given words with the named button
+        /// A message box whose text holds the given words, answered with the named button
         /// ("OK", "Yes", "No").
         /// </summary>
-        public static Func<Form, bool> Mensaje(string contiene, string boton)
+        public static Respuesta Mensaje(string contiene, string boton)
         {
-            return f =>
+            return new Respuesta
             {
-                string texto = Texto(f);
-                if (texto == null || !texto.Contains(contiene)) return false;
-                f.Controls.OfType<Button>().First(b => b.Text == boton).PerformClick();
-                return true;
+                Es = f => Texto(f) != null && Texto(f).Contains(contiene),
+                Hacer = f => f.Controls.OfType<Button>().First(b => b.Text == boton).PerformClick()
             };
         }
 
         /// <summary>
-        /// Answers an open or save file dialog with the given file.
+        /// An open or save file dialog, answered with the given file.
         /// </summary>
-        public static Func<Form, bool> Fichero(string path)
+        public static Respuesta Fichero(string path)
         {
-            return f =>
+            return new Respuesta
             {
-                if (f.GetType().Name != "DialogForm" || !f.Controls.OfType<ComboBox>().Any()) return false;
-                foreach (ComboBox c in f.Controls.OfType<ComboBox>().Where(c => c.DropDownStyle != ComboBoxStyle.DropDownList)) c.Text = path;
-                f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
-                return true;
+                Es = f => f.GetType().Name == "DialogForm" && f.Controls.OfType<Button>().Any(b => b.Text == "Open" || b.Text == "Save"),
+                Hacer = f =>
+                {
+                    foreach (ComboBox c in f.Controls.OfType<ComboBox>().Where(c => c.DropDownStyle != ComboBoxStyle.DropDownList)) c.Text = path;
+                    f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+                }
             };
         }
 
         /// <summary>
-        /// Answers a folder browser dialog with the given folder.
+        /// A folder browser dialog, answered with the given folder.
         /// </summary>
-        public static Func<Form, bool> Carpeta(string path)
+        public static Respuesta Carpeta(string path)
         {
-            return f =>
+            return new Respuesta
             {
-                Control arbol = Controles(f).FirstOrDefault(c => c.GetType().Name == "FolderBrowserTreeView");
-                if (arbol == null) return false;
-                arbol.GetType().GetProperty("SelectedPath", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(arbol, path, null);
-                f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-                return true;
+                Es = f => Controles(f).Any(c => c.GetType().Name == "FolderBrowserTreeView"),
+                Hacer = f =>
+                {
+                    Control arbol = Controles(f).First(c => c.GetType().Name == "FolderBrowserTreeView");
+                    arbol.GetType().GetProperty("SelectedPath", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(arbol, path, null);
+                    f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                }
             };
         }
 
         /// <summary>
-        /// Answers one of the program's own forms of type T by running the given steps on it.
+        /// One of the program's own forms of type T, answered by the given steps.
         /// </summary>
-        public static Func<Form, bool> Con<T>(Action<T> pasos) where T : Form
+        public static Respuesta Con<T>(Action<T> pasos) where T : Form
         {
-            return f =>
-            {
-                T form = f as T;
-                if (form == null) return false;
-                pasos(form);
-                return true;
-            };
+            return new Respuesta { Es = f => f is T, Hacer = f => pasos((T)f) };
         }
 
         public static T Campo<T>(object objeto, string nombre)
@@ -157,7 +174,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs a private event handler of a form or control with empty arguments.
+        /// Runs a private event handler of a form with the given arguments.
         /// </summary>
         public static void Evento(object objeto, string manejador, EventArgs e = null)
         {

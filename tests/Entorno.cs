@@ -1,9 +1,9 @@
 using System;
 using System.Configuration;
-using System.Collections.Specialized;
 using System.IO;
 using System.Reflection;
 using GesFicCom;
+using Xunit;
 
 namespace Tests
 {
@@ -22,11 +22,17 @@ namespace Tests
             return dir;
         }
 
+        /// <summary>
+        /// Changes an appSetting in memory (through Mono's configuration system, which rebuilds
+        /// AppSettings from its loaded configuration on every read).
+        /// </summary>
         public static void Configurar(string clave, string valor)
         {
-            NameValueCollection ajustes = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ajustes, false, null);
-            ajustes[clave] = valor;
+            Assert.NotNull(ConfigurationManager.AppSettings);
+            object sistema = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Configuration cfg = (Configuration)sistema.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sistema);
+            cfg.AppSettings.Settings.Remove(clave);
+            cfg.AppSettings.Settings.Add(clave, valor);
         }
 
         /// <summary>

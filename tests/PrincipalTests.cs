@@ -45,7 +45,14 @@ namespace Tests
             original.Save(config);
 
             GesFicComInstaller instalador = new GesFicComInstaller();
-            instalador.Context = new InstallContext(null, new[] { "/INSTALLDIR=" + dir, "/EmpresaName=Química Sur", "/EmpresaLogo=logo.png", "/PublicKey=clave.pub", "/assemblypath=" + Path.Combine(dir, "GesFicCom.exe") });
+            // The setup program hands these parameters in (Mono's InstallContext would lowercase
+            // them when parsed from a command line).
+            instalador.Context = new InstallContext();
+            instalador.Context.Parameters["INSTALLDIR"] = dir;
+            instalador.Context.Parameters["EmpresaName"] = "Química Sur";
+            instalador.Context.Parameters["EmpresaLogo"] = "logo.png";
+            instalador.Context.Parameters["PublicKey"] = "clave.pub";
+            instalador.Context.Parameters["assemblypath"] = Path.Combine(dir, "GesFicCom.exe");
             Dialogos d = Dialogos.Responder(() => instalador.Install(new Hashtable()));
             Assert.Empty(d.Mensajes);
 

@@ -49,6 +49,7 @@ namespace GesFicCom
             printPath = Path.Combine(rootPath, "Print");
             exportPath = Path.Combine(rootPath, "Export");
             validatePath = Path.Combine(rootPath, "Validate");
+            Directory.CreateDirectory(workPath);
         }
 
         #region Fichas

@@ -154,6 +154,7 @@ namespace GesFicCom
             this.Column9,
             this.Column10,
             this.Column11});
+            this.empresasbindingSource.DataSource = typeof(GesFicCom.Empresa);
             this.dataGridView1.DataSource = this.empresasbindingSource;
             this.dataGridView1.Location = new System.Drawing.Point(3, 3);
             this.dataGridView1.Name = "dataGridView1";

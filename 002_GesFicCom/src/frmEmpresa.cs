@@ -471,6 +471,8 @@ namespace GesFicCom
             DataGridViewCheckBoxCell cell = new DataGridViewCheckBoxCell();
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
+                // Mono keeps the new row's check cell null whatever is written to it.
+                if (row.IsNewRow) continue;
                 // A null tick is written back as false so the ToString comparison below never
                 // meets a null.
                 cell = (DataGridViewCheckBoxCell)row.Cells[SELECTED];
@@ -523,6 +525,8 @@ namespace GesFicCom
                 DataGridViewCheckBoxCell cell = new DataGridViewCheckBoxCell();
                 foreach (DataGridViewRow row in dataGridView1.Rows)
                 {
+                    // Mono keeps the new row's check cell null whatever is written to it.
+                    if (row.IsNewRow) continue;
                     cell = (DataGridViewCheckBoxCell)row.Cells[SELECTED];
                     if (cell.Value == null) cell.Value = false;
                     if (cell.Value.ToString() == "True")
@@ -589,6 +593,8 @@ namespace GesFicCom
             DataGridViewCheckBoxCell cell = new DataGridViewCheckBoxCell();
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
+                // Mono keeps the new row's check cell null whatever is written to it.
+                if (row.IsNewRow) continue;
                 cell = (DataGridViewCheckBoxCell)row.Cells[SELECTED];
                 if (cell.Value == null) cell.Value = false;
                 if (cell.Value.ToString() == "True")
@@ -616,7 +622,7 @@ namespace GesFicCom
                 buttonGuardar_Click(sender, e);
             }
             //Control del cierre del formulario desde 'X'
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (e.CloseReason == CloseReason.UserClosing && this.DialogResult != DialogResult.OK)
             {
                 this.DialogResult = DialogResult.Cancel;
             }

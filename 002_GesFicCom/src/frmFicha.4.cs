@@ -92,6 +92,8 @@ namespace GesFicCom
             DataGridViewCheckBoxCell checkBoxCell = new DataGridViewCheckBoxCell();
             foreach (DataGridViewRow Row in dataGridViewAdjuntos.Rows)
             {
+                // Mono keeps the new row's check cell null whatever is written to it.
+                if (Row.IsNewRow) continue;
                 checkBoxCell = (DataGridViewCheckBoxCell)Row.Cells[0];
                 // An unticked checkbox can have a null Value. It is set to false so that
                 // ToString() below cannot throw.
@@ -137,6 +139,8 @@ namespace GesFicCom
 
             foreach (DataGridViewRow Row in dtg.Rows)
             {
+                // Mono keeps the new row's check cell null whatever is written to it.
+                if (Row.IsNewRow) continue;
                 checkBoxCell = (DataGridViewCheckBoxCell)Row.Cells[0];
                 if (checkBoxCell.Value == null)
                 {

@@ -167,6 +167,7 @@ namespace GesFicCom
             this.Column9,
             this.Column7,
             this.Column5});
+            this.componentesBindingSource.DataSource = typeof(GesFicCom.Componente_Hoja);
             this.dataGridView1.DataSource = this.componentesBindingSource;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.TopLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Window;

@@ -381,6 +381,8 @@ namespace GesFicCom
             DataGridViewCheckBoxCell check = new DataGridViewCheckBoxCell();
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
+                // Mono keeps the new row's check cell null whatever is written to it.
+                if (row.IsNewRow) continue;
                 check = (DataGridViewCheckBoxCell)(row.Cells[SELECTED]);
                 if (check.Value == null) check.Value = false;
                 if (check.Value.ToString() == "True")
@@ -430,6 +432,8 @@ namespace GesFicCom
                 DataGridViewCheckBoxCell checkbox = new DataGridViewCheckBoxCell();
                 foreach (DataGridViewRow row in dataGridView1.Rows)
                 {
+                    // Mono keeps the new row's check cell null whatever is written to it.
+                    if (row.IsNewRow) continue;
                     checkbox = (DataGridViewCheckBoxCell)(row.Cells[SELECTED]);
                     if (checkbox.Value == null) checkbox.Value = false;
                     if (checkbox.Value.ToString() == "True")
@@ -525,6 +529,8 @@ namespace GesFicCom
             DataGridViewCheckBoxCell check = new DataGridViewCheckBoxCell();
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
+                // Mono keeps the new row's check cell null whatever is written to it.
+                if (row.IsNewRow) continue;
                 check = (DataGridViewCheckBoxCell)(row.Cells[SELECTED]);
                 if (check.Value == null) check.Value = false;
 
@@ -1124,7 +1130,7 @@ namespace GesFicCom
             }
 
             //asigna resultado si cierra ventana con la X del menu
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (e.CloseReason == CloseReason.UserClosing && this.DialogResult != DialogResult.OK)
             {
                 // Closing with the window's X reports Cancel to the caller.
                 this.DialogResult = DialogResult.Cancel;
