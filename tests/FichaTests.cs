@@ -174,5 +174,228 @@ namespace Tests
             Assert.Equal(new[] { file, "Nuevo", "Limpiador multiusos", "UFI-0001" }, new[] { alta.path, alta.estado, alta.nombre, alta.reip });
             Assert.True(ficha.IsDisposed);
         }
+
+        /// <summary>
+        /// A filled ficha saved through the main window: its file.
+        /// </summary>
+        internal static string FichaGuardada(GestionFichas principal)
+        {
+            string adjunto = Path.Combine(Entorno.Temporal(), "etiqueta.pdf");
+            File.WriteAllText(adjunto, "%PDF");
+            NuevaRellena(principal, adjunto);
+            string file = Path.Combine(principal.workPath, "limpiador.xml");
+            Dialogos.Responder(() => Menu(principal, "Guardar"), Dialogos.Fichero(file));
+            return file;
+        }
+
+        internal static frmFicha Abrir(GestionFichas principal, string accion, string file, params Respuesta[] mas)
+        {
+            Dialogos.Responder(() => Menu(principal, accion), new[] { Dialogos.Fichero(file) }.Concat(mas).ToArray());
+            frmFicha ficha = (frmFicha)principal.ActiveMdiChild;
+            // The user looks at the composition: Mono fills a grid only once its page is shown.
+            Pestana(ficha, "tabPage2");
+            Pestana(ficha, "tabPage1");
+            return ficha;
+        }
+
+        private static List<Productos> Registro(GestionFichas principal)
+        {
+            return new ProcessDatos().cargarProductos(Path.Combine(principal.printPath, "Pendientes.xml"));
+        }
+
+        private static void Estado(string file, string estado, string tipo)
+        {
+            XDocument doc = XDocument.Load(file);
+            doc.Root.SetAttributeValue("STATE", estado);
+            doc.Root.SetAttributeValue("MODTYPE", tipo);
+            doc.Save(file);
+        }
+
+        [Fact]
+        public void Editar_muestra_cada_campo_y_el_estado_decide_la_accion()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            string file = FichaGuardada(principal);
+
+            frmFicha ficha = Abrir(principal, "Editar", file);
+            Assert.Equal(file, ficha.Text);
+            Assert.Equal(ACTIONS.AÑADIR, ficha.accion);
+            Assert.Equal("Limpiador multiusos", Control<TextBox>(ficha, "textBoxNombre").Text);
+            Assert.Equal("UFI-0001", Control<TextBox>(ficha, "textBoxRef").Text);
+            Assert.Equal("Productos de limpieza\r\nDetergentes", Control<TextBox>(ficha, "textBoxTipoProd").Text);
+            Assert.Equal("B11111111", Control<TextBox>(ficha, "textBoxCifRespon").Text);
+            Assert.Equal("Profesional", Control<TextBox>(ficha, "textBoxTipoUsuarioFinal").Text);
+            Assert.Equal(2, ficha.ficha.sustancias.Count);
+            Assert.Single(ficha.ficha.adjuntos);
+            ficha.Dispose();
+
+            foreach (var caso in new[] { Tuple.Create("1", "", ACTIONS.MODIFICAR), Tuple.Create("1", "No Esencial", ACTIONS.MODIFICAR_NO_ESENCIAL), Tuple.Create("2", "", ACTIONS.BORRAR) })
+            {
+                Estado(file, caso.Item1, caso.Item2);
+                ficha = Abrir(principal, "Editar", file);
+                Assert.Equal(caso.Item3, ficha.accion);
+                Assert.Equal(caso.Item3 != ACTIONS.BORRAR, Control<TabPage>(ficha, "tabPage1").Enabled);
+                ficha.Dispose();
+            }
+
+            // Saving a modification reopened through Editar replaces its register entry.
+            Estado(file, "1", "");
+            ficha = Abrir(principal, "Editar", file);
+            Control<TextBox>(ficha, "textBoxRef").Text = "UFI-0002";
+            Dialogos.Responder(() => Menu(principal, "Guardar"));
+            Productos entrada = Registro(principal).Single(p => p.path == file);
+            Assert.Equal(new[] { "Modificado", "Esencial", "UFI-0002" }, new[] { entrada.estado, entrada.tipo_mod, entrada.reip });
+        }
+
+        [Fact]
+        public void Modificar_guarda_la_anterior_en_Bajas_y_registra_la_modificacion()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            string file = FichaGuardada(principal);
+            string anterior = File.ReadAllText(file);
+
+            frmFicha ficha = Abrir(principal, "Modificar", file);
+            Assert.False(Control<TextBox>(ficha, "textBoxNombre").Enabled);
+            Assert.Equal("", Control<TextBox>(ficha, "textBoxRef").Text);
+            Control<TextBox>(ficha, "textBoxRef").Text = "UFI-0002";
+            Dialogos.Responder(() => Menu(principal, "Guardar"));
+
+            Assert.Equal(anterior, File.ReadAllText(Path.Combine(principal.workPath, "Bajas", "limpiador.xml")));
+            XElement raiz = XDocument.Load(file).Root;
+            Assert.Equal(new[] { "1", "" }, new[] { raiz.Attribute("STATE").Value, raiz.Attribute("MODTYPE").Value });
+            Productos entrada = Registro(principal).Single();
+            Assert.Equal(new[] { file, "Modificado", "Esencial", "UFI-0002" }, new[] { entrada.path, entrada.estado, entrada.tipo_mod, entrada.reip });
+        }
+
+        [Fact]
+        public void Modificacion_no_esencial_bloquea_sus_campos_y_se_registra_como_no_esencial()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            string file = FichaGuardada(principal);
+
+            frmFicha ficha = Abrir(principal, "ModificarNoEsencial", file);
+            foreach (string bloqueado in new[] { "textBoxNombre", "textBoxRef", "textBoxPh", "textBoxSolucion", "buttonActualizar", "buttonEliminar" })
+                Assert.False(Dialogos.Campo<Control>(ficha, bloqueado).Enabled, bloqueado);
+            Pestana(ficha, "tabPage2");
+            ficha.Refresh();
+            DataGridView grid = Control<DataGridView>(ficha, "dataGridView1");
+            Assert.True(grid.Columns[8].ReadOnly && grid.Columns[9].ReadOnly);
+            Dialogos.Responder(() => Menu(principal, "Guardar"));
+
+            Assert.True(File.Exists(Path.Combine(principal.workPath, "Bajas", "limpiador.xml")));
+            Assert.Equal("No Esencial", XDocument.Load(file).Root.Attribute("MODTYPE").Value);
+            Productos entrada = Registro(principal).Single();
+            Assert.Equal(new[] { "Modificado", "No Esencial" }, new[] { entrada.estado, entrada.tipo_mod });
+        }
+
+        [Fact]
+        public void Modificacion_en_papel_se_guarda_como_fichero_nuevo_modificado()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            string file = FichaGuardada(principal);
+            string papel = Path.Combine(principal.workPath, "papel.xml");
+
+            Abrir(principal, "ModificarPapel", file);
+            Dialogos.Responder(() => Menu(principal, "Guardar"), Dialogos.Fichero(papel));
+
+            XElement raiz = XDocument.Load(papel).Root;
+            Assert.Equal(new[] { "1", "" }, new[] { raiz.Attribute("STATE").Value, raiz.Attribute("MODTYPE").Value });
+            Assert.Equal("0", XDocument.Load(file).Root.Attribute("STATE").Value);
+            Productos entrada = Registro(principal).Single(p => p.path == papel);
+            Assert.Equal(new[] { "Modificado", "Esencial" }, new[] { entrada.estado, entrada.tipo_mod });
+        }
+
+        [Fact]
+        public void Copiar_vacia_lo_no_elegido_y_la_identificacion_y_guarda_una_ficha_nueva()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            string file = FichaGuardada(principal);
+            string copia = Path.Combine(principal.workPath, "copia.xml");
+
+            frmFicha ficha = Abrir(principal, "Copiar", file, Dialogos.Con<frmCopyFicha>(f =>
+            {
+                Control<CheckBox>(f, "checkBoxPersona").Checked = false;
+                Control<CheckBox>(f, "checkBoxClp").Checked = false;
+                Control<Button>(f, "buttonAceptar").PerformClick();
+            }));
+            Assert.Equal("", Control<TextBox>(ficha, "textBoxPersona").Text);
+            Assert.Equal("", Control<TextBox>(ficha, "textBoxClp").Text);
+            Assert.Equal("", Control<TextBox>(ficha, "textBoxRef").Text);
+            Assert.Equal("", Control<TextBox>(ficha, "textBoxNsit").Text);
+            Assert.False(Control<CheckBox>(ficha, "checkBoxRevision").Checked);
+            Assert.Equal("Limpiador multiusos", Control<TextBox>(ficha, "textBoxNombre").Text);
+            Control<TextBox>(ficha, "textBoxRef").Text = "UFI-0003";
+            Dialogos.Responder(() => Menu(principal, "Guardar"), Dialogos.Fichero(copia));
+
+            XElement raiz = XDocument.Load(copia).Root;
+            Assert.Equal("0", raiz.Attribute("STATE").Value);
+            Assert.DoesNotContain(raiz.Descendants("CAMPO"), c => c.Attribute("ETICARGA").Value == "..PEEF:");
+            Assert.Equal(2, raiz.Descendants("COMPONENTE").Count());
+            Assert.Equal("Nuevo", Registro(principal).Single(p => p.path == copia).estado);
+        }
+
+        [Fact]
+        public void Baja_abre_bloqueada_y_guarda_estado_2_con_su_entrada_de_baja()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            string file = FichaGuardada(principal);
+
+            frmFicha ficha = Abrir(principal, "Baja", file);
+            Assert.All(Control<TabControl>(ficha, "tabControl1").TabPages.Cast<TabPage>(), p => Assert.False(p.Enabled));
+            Dialogos.Responder(() => Menu(principal, "Guardar"));
+
+            Assert.Equal("2", XDocument.Load(file).Root.Attribute("STATE").Value);
+            Assert.Equal(new[] { "Nuevo", "Baja" }, Registro(principal).Select(p => p.estado));
+        }
+
+        [Fact]
+        public void Adjuntos_examinar_ver_imagen_y_otro_fichero_y_eliminar_el_marcado()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            frmFicha ficha = Abrir(principal, "Editar", FichaGuardada(principal));
+            string imagen = Path.Combine(Entorno.Temporal(), "logo.bmp");
+            new System.Drawing.Bitmap(6, 6).Save(imagen, System.Drawing.Imaging.ImageFormat.Bmp);
+            Adjuntar(ficha, imagen);
+
+            System.Drawing.Image vista = null;
+            Dialogos.Responder(() => Dialogos.Evento(ficha, "dataGridViewAdjuntos_CellContentClick", new DataGridViewCellEventArgs(2, 1)),
+                Dialogos.Con<frmImagenes>(f => { vista = f.pictureBox1.Image; f.Close(); }));
+            Assert.NotNull(vista);
+            Dialogos.Responder(() => Dialogos.Evento(ficha, "dataGridViewAdjuntos_CellContentClick", new DataGridViewCellEventArgs(2, 0)),
+                Dialogos.Con<frmPreview>(f => f.Close()));
+
+            Control<DataGridView>(ficha, "dataGridViewAdjuntos").Rows[0].Cells[0].Value = true;
+            Assert.Empty(Dialogos.Responder(() => Dialogos.Evento(ficha, "buttonEliminarFich_Click")).Mensajes);
+
+            Assert.Equal(imagen, ficha.ficha.adjuntos.Single().path);
+            Assert.Contains("Debe seleccionar algún Adjunto", Dialogos.Responder(() => Dialogos.Evento(ficha, "buttonEliminarFich_Click")).Mensajes.Single());
+        }
+
+        [Fact]
+        public void Doble_clic_abre_el_editor_de_texto_y_solo_Aceptar_lo_devuelve()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            Menu(principal, "Nueva");
+            frmFicha ficha = (frmFicha)principal.ActiveMdiChild;
+            TextBox nombre = Control<TextBox>(ficha, "textBoxNombre");
+            nombre.Text = "Limpiador";
+
+            Dialogos.Responder(() => Dialogos.Evento(ficha, "textBoxNombre_DoubleClick"), Dialogos.Con<frmAuxText>(f =>
+            {
+                Assert.Equal("Limpiador", f.textBoxValor.Text);
+                Assert.Equal(nombre.MaxLength, f.textBoxValor.MaxLength);
+                f.textBoxValor.Text = "Limpiador\r\nde suelos";
+                Control<Button>(f, "buttonAceptar").PerformClick();
+            }));
+            Assert.Equal("Limpiador\r\nde suelos", nombre.Text);
+            Assert.Equal("Limpiador\r\nde suelos", ficha.ficha.datos.Single(d => d.etiquetacarga == "..NOMB:").valor);
+
+            Dialogos.Responder(() => Dialogos.Evento(ficha, "textBoxNombre_DoubleClick"), Dialogos.Con<frmAuxText>(f =>
+            {
+                f.textBoxValor.Text = "otro";
+                Control<Button>(f, "buttonCancelar").PerformClick();
+            }));
+            Assert.Equal("Limpiador\r\nde suelos", nombre.Text);
+        }
     }
 }

@@ -486,7 +486,8 @@ namespace GesFicCom
             //Elimina las filas selecionadas
             foreach (DataGridViewRow item in this.dataGridView1.SelectedRows)
             {
-                dataGridView1.Rows.Remove(item);
+                // The item goes through the binding source: Mono's grid keeps it in the list.
+                empresasbindingSource.Remove(item.DataBoundItem);
             }
             //Si no hay filas seleccionadas - Aviso
             if (!isremoved)

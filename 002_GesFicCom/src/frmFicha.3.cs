@@ -645,7 +645,8 @@ namespace GesFicCom
             foreach (DataGridViewRow row in dataGridView1.SelectedRows)
             {
                 isChange = true;
-                dataGridView1.Rows.Remove(row);
+                // The item goes through the binding source: Mono's grid keeps it in the list.
+                sustanciasBindingSource.Remove(row.DataBoundItem);
             }
             // The warning depends only on checked boxes. It appears even if directly selected rows
             // were just removed.

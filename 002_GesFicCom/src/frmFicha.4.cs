@@ -116,7 +116,8 @@ namespace GesFicCom
             {
                 // isChange is set only when at least one row is really removed.
                 this.isChange = true;
-                this.dataGridViewAdjuntos.Rows.Remove(DR);
+                // The item goes through the binding source: Mono's grid keeps it in the list.
+                this.adjuntosBindingSource.Remove(DR.DataBoundItem);
             }
 
             // The warning shows only when no row was checked. Rows are still removed before this

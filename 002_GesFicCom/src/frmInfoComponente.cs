@@ -396,7 +396,8 @@ namespace GesFicCom
             // Removing a bound row also removes its item from the list behind the binding source.
             foreach (DataGridViewRow row in dataGridView1.SelectedRows)
             {
-                dataGridView1.Rows.Remove(row);
+                // The item goes through the binding source: Mono's grid keeps it in the list.
+                componentesBindingSource.Remove(row.DataBoundItem);
             }
 
             if (selectAlgun == false)
