@@ -144,7 +144,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// A folder browser dialog, answered with the given folder.
+        /// A folder browser dialog, answered with the given folder (handed to the dialog itself:
+        /// Mono's folder tree ignores a path it has not listed).
         /// </summary>
         public static Respuesta Carpeta(string path)
         {
@@ -154,7 +155,7 @@ namespace Tests
                 Hacer = f =>
                 {
                     Control arbol = Controles(f).First(c => c.GetType().Name == "FolderBrowserTreeView");
-                    arbol.GetType().GetProperty("SelectedPath", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(arbol, path, null);
+                    Campo<FolderBrowserDialog>(arbol, "parentDialog").SelectedPath = path;
                     f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
                 }
             };

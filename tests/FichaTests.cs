@@ -20,11 +20,14 @@ namespace Tests
         internal static GestionFichas PrincipalConCatalogos()
         {
             GestionFichas principal = Entorno.Principal();
+            Directory.CreateDirectory(principal.listViewPath);
+            string logo = Path.Combine(principal.listViewPath, "logo.png");
+            new System.Drawing.Bitmap(4, 4).Save(logo, System.Drawing.Imaging.ImageFormat.Png);
             ProcessDatos pd = new ProcessDatos();
             Dialogos.Responder(() =>
             {
                 pd.guardarEmpresas(new List<Empresa> {
-                    new Empresa(false, "Química Sur", "", "B11111111", "C/ Mayor 1", "911111111", "", "sur@q.es", "Ana", "Gerente"),
+                    new Empresa(false, "Química Sur", logo, "B11111111", "C/ Mayor 1", "911111111", "", "sur@q.es", "Ana", "Gerente"),
                     new Empresa(false, "Laboratorio Norte", "", "B22222222", "C/ Real 2", "922222222", "", "norte@l.es", "Luis", "Técnico") },
                     principal.listViewPath, "EMPRESAS.xml");
                 pd.guardarIngredientes(new List<Componente_Hoja> {
@@ -163,6 +166,7 @@ namespace Tests
             Assert.Equal("Limpiador multiusos", campos["..NOMB:"]);
             Assert.Equal("Productos de limpieza\nDetergentes", campos["..TIPR:"]);
             Assert.StartsWith("NOMBRE: Química Sur\nC/ Mayor 1", campos["..ERPM:"]);
+            Assert.Equal("logo.png", raiz.Descendants("CAMPO").Single(c => c.Attribute("ETICARGA").Value == "..ERPM:").Attribute("LOGO").Value);
             Assert.Equal("B22222222", campos["..CIF2:"]);
             // Sorted by the band, descending: the ranged Metanol before Agua with its own 60%.
             Assert.Equal(new[] { "Metanol", "Agua" }, raiz.Descendants("COMPONENTE").Select(c => c.Attribute("QUIMICA").Value));
@@ -224,6 +228,7 @@ namespace Tests
             Assert.Equal("UFI-0001", Control<TextBox>(ficha, "textBoxRef").Text);
             Assert.Equal("Productos de limpieza\r\nDetergentes", Control<TextBox>(ficha, "textBoxTipoProd").Text);
             Assert.Equal("B11111111", Control<TextBox>(ficha, "textBoxCifRespon").Text);
+            Assert.NotNull(Control<PictureBox>(ficha, "pictureBoxRespon").Image);
             Assert.Equal("Profesional", Control<TextBox>(ficha, "textBoxTipoUsuarioFinal").Text);
             Assert.Equal(2, ficha.ficha.sustancias.Count);
             Assert.Single(ficha.ficha.adjuntos);

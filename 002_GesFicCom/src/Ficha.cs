@@ -112,7 +112,7 @@ namespace GesFicCom
                                      // so later Trim calls on these fields do not fail.
                                      etiquetacarga = datos.Attribute("ETICARGA") != null ? datos.Attribute("ETICARGA").Value : string.Empty,
                                      descripcion = datos.Attribute("DESCRIPCION") != null ? datos.Attribute("DESCRIPCION").Value : string.Empty,
-                                     logofile = datos.Attribute("LOGO") != null && datos.Attribute("LOGO").Value != string.Empty ? listViewPath + @"\" + datos.Attribute("LOGO").Value : string.Empty,
+                                     logofile = datos.Attribute("LOGO") != null && datos.Attribute("LOGO").Value != string.Empty ? Path.Combine(listViewPath ?? string.Empty, datos.Attribute("LOGO").Value) : string.Empty,
                                      valor = datos != null ? datos.Value : string.Empty
                                  };
 
@@ -197,7 +197,7 @@ namespace GesFicCom
                                 DateTime dtValue = System.Convert.ToDateTime(ficha.valor, dateTimeInfo);
                                 string d_valor = (dtValue).ToString("dd/MM/yyyy", CultureInfo.CreateSpecificCulture("es-ES"));
                                 trataDatos.Add(new XElement("CAMPO", new XAttribute("ETICARGA", ficha.etiquetacarga != null ? ficha.etiquetacarga.Trim() : string.Empty),
-                                                                        new XAttribute("LOGO", ficha.logofile != null ? ficha.logofile.Replace((pathLogo + @"\"), string.Empty).Trim() : string.Empty),
+                                                                        new XAttribute("LOGO", ficha.logofile != null ? ficha.logofile.Replace((pathLogo + Path.DirectorySeparatorChar), string.Empty).Trim() : string.Empty),
                                                                         ficha.valor != null ? d_valor : string.Empty));
                             }
 
@@ -215,7 +215,7 @@ namespace GesFicCom
                             }
 
                             trataDatos.Add(new XElement("CAMPO", new XAttribute("ETICARGA", ficha.etiquetacarga != null ? ficha.etiquetacarga.Trim() : string.Empty),
-                                                                        new XAttribute("LOGO", ficha.logofile != null ? ficha.logofile.Replace((pathLogo + @"\"), string.Empty).Trim() : string.Empty),
+                                                                        new XAttribute("LOGO", ficha.logofile != null ? ficha.logofile.Replace((pathLogo + Path.DirectorySeparatorChar), string.Empty).Trim() : string.Empty),
                                                                         valor));
                         }
                     }
