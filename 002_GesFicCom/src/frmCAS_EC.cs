@@ -115,16 +115,17 @@ namespace GesFicCom
                 } 
                 
                 // A leading 0 or 1 keeps the one-digit mask, and any other first digit restores
-                // nnn-nnn-n. Empty text makes Text[0] throw, and the catch then sets the one-digit
-                // mask.
+                // nnn-nnn-n; the mask is set only when it changes, as Mono clears the text when the
+                // same mask is set again. Empty text makes Text[0] throw, and the catch then sets
+                // the one-digit mask.
                 if (maskedTextBoxEC.Text[0] == '0' || maskedTextBoxEC.Text[0] == '1')
                 {
                     //nullo o durmiente
-                    maskedTextBoxEC.Mask = "0";
+                    if (maskedTextBoxEC.Mask != "0") maskedTextBoxEC.Mask = "0";
                 }
                 else
                 {
-                    maskedTextBoxEC.Mask = "000-000-0";
+                    if (maskedTextBoxEC.Mask != "000-000-0") maskedTextBoxEC.Mask = "000-000-0";
                 }
             }
             catch (Exception ex)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -106,39 +105,6 @@ namespace GesFicCom
         #endregion
 
         #region Event Controler
-        private void frmInfoCAS_EC_Shown(object sender, EventArgs e)
-        {
-            // The rows exist once the form is shown. Clearing the current cell leaves no focus
-            // highlight, so the tint alone shows which rows are ticked.
-            Redibujar();
-            dataGridView1.CurrentCell = null;
-            dataGridView1.ClearSelection();
-        }
-
-        /// <summary>
-        /// A click on the check is committed at once, so the tint and the bound entry follow it.
-        /// </summary>
-        private void dataGridView1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
-        {
-            if (dataGridView1.IsCurrentCellDirty && dataGridView1.CurrentCell != null && dataGridView1.CurrentCell.ColumnIndex == SELECTED)
-            {
-                dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            }
-        }
-
-        private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex >= 0 && e.ColumnIndex == SELECTED)
-            {
-                Redibujar();
-            }
-        }
-
-        private void dataGridView1_DataError(object sender, DataGridViewDataErrorEventArgs e)
-        {
-            e.ThrowException = false;
-        }
-
         private void buttonAceptar_Click(object sender, EventArgs e)
         {
             try
@@ -178,18 +144,6 @@ namespace GesFicCom
         private void buttonCancelar_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
-        }
-
-        /// <summary>
-        /// Ticked rows are tinted MistyRose, as in the other lists.
-        /// </summary>
-        private void Redibujar()
-        {
-            foreach (DataGridViewRow row in dataGridView1.Rows)
-            {
-                object value = row.Cells[SELECTED].Value;
-                row.DefaultCellStyle.BackColor = (value != null && value.ToString() == "True") ? Color.MistyRose : Color.White;
-            }
         }
         #endregion
     }
