@@ -623,6 +623,7 @@ namespace GesFicCom
                 buttonGuardar_Click(sender, e);
             }
             //Control del cierre del formulario desde 'X'
+            // Mono reports a dialog closed by an accepted DialogResult as UserClosing too.
             if (e.CloseReason == CloseReason.UserClosing && this.DialogResult != DialogResult.OK)
             {
                 this.DialogResult = DialogResult.Cancel;

@@ -1131,6 +1131,7 @@ namespace GesFicCom
             }
 
             //asigna resultado si cierra ventana con la X del menu
+            // Mono reports a dialog closed by an accepted DialogResult as UserClosing too.
             if (e.CloseReason == CloseReason.UserClosing && this.DialogResult != DialogResult.OK)
             {
                 // Closing with the window's X reports Cancel to the caller.
