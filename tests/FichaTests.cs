@@ -253,6 +253,23 @@ namespace Tests
         }
 
         [Fact]
+        public void Editar_muestra_la_fecha_de_creacion_guardada_y_Guardar_la_conserva()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            string file = FichaGuardada(principal);
+            XDocument doc = XDocument.Load(file);
+            doc.Descendants("CAMPO").Single(c => c.Attribute("ETICARGA").Value == "..FECR:").Value = "12/03/2025";
+            doc.Save(file);
+
+            frmFicha ficha = Abrir(principal, "Editar", file);
+            Assert.Equal("12/03/2025", Control<MaskedTextBox>(ficha, "maskedTextBoxFechaCrea").Text);
+            Dialogos.Responder(() => Menu(principal, "Guardar"));
+
+            Assert.Equal("12/03/2025", XDocument.Load(file).Descendants("CAMPO").Single(c => c.Attribute("ETICARGA").Value == "..FECR:").Value);
+            Assert.Equal(new DateTime(2025, 3, 12), Registro(principal).Last().fecha);
+        }
+
+        [Fact]
         public void Modificar_guarda_la_anterior_en_Bajas_y_registra_la_modificacion()
         {
             GestionFichas principal = PrincipalConCatalogos();
@@ -374,6 +391,24 @@ namespace Tests
 
             Assert.Equal(imagen, ficha.ficha.adjuntos.Single().path);
             Assert.Contains("Debe seleccionar algún Adjunto", Dialogos.Responder(() => Dialogos.Evento(ficha, "buttonEliminarFich_Click")).Mensajes.Single());
+        }
+
+        [Fact]
+        public void Editar_abre_la_imagen_adjunta_guardada_en_la_ficha()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            string imagen = Path.Combine(Entorno.Temporal(), "etiqueta.jpg");
+            new System.Drawing.Bitmap(6, 6).Save(imagen, System.Drawing.Imaging.ImageFormat.Jpeg);
+            NuevaRellena(principal, imagen);
+            string file = Path.Combine(principal.workPath, "limpiador.xml");
+            Dialogos.Responder(() => Menu(principal, "Guardar"), Dialogos.Fichero(file));
+
+            frmFicha ficha = Abrir(principal, "Editar", file);
+            Assert.Equal("\\ADJUNTOS\\etiqueta.jpg", ficha.ficha.adjuntos.Single().path);
+            System.Drawing.Image vista = null;
+            Dialogos.Responder(() => Dialogos.Evento(ficha, "dataGridViewAdjuntos_CellContentClick", new DataGridViewCellEventArgs(2, 0)),
+                Dialogos.Con<frmImagenes>(f => { vista = f.pictureBox1.Image; f.Close(); }));
+            Assert.Equal(6, vista.Width);
         }
 
         [Fact]

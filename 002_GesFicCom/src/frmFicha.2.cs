@@ -142,15 +142,14 @@ namespace GesFicCom
             //Cuando es nueva ficha rellenar estos datos
             if (accion.Equals(ACTIONS.AÑADIR) || accion.Equals(ACTIONS.MODIFICAR_PAPEL))
             {
-                this.maskedTextBoxFechaCrea.Text = DateTime.Now.ToShortDateString();
                 this.maskedTextBoxFechaAcuse.Text = DateTime.Now.ToShortDateString();
             }
-            // Any action other than BORRAR stamps today as the creation date and marks the sheet
-            // as changed; a stored creation date read in the loop below still overwrites this
-            // text.
+            // Any action other than BORRAR marks the sheet as changed and stamps today as the
+            // creation date of a sheet that has none stored; a stored one is shown by the loop
+            // below (stamping it first would write today into it through TextChanged).
             if (!accion.Equals(ACTIONS.BORRAR))
             {
-                this.maskedTextBoxFechaCrea.Text = DateTime.Now.ToShortDateString();
+                if (!ficha.datos.Exists(df => df.etiquetacarga == FECR_FICHAS)) this.maskedTextBoxFechaCrea.Text = DateTime.Now.ToShortDateString();
                 isChange = true;
             }
             if (ficha != null)

@@ -154,7 +154,8 @@ namespace GesFicCom
                                 {
                                     // A missing file shows an empty viewer instead of throwing.
                                     // The Bitmap keeps the file open while the image is in use.
-                                    frm.pictureBox1.Image = (File.Exists(workPath + dataGridViewAdjuntos.Rows[e.RowIndex].Cells[(int)COLUMN_INDEX_ADJUNTOS.Path].Value.ToString()) ? new System.Drawing.Bitmap(workPath + dataGridViewAdjuntos.Rows[e.RowIndex].Cells[(int)COLUMN_INDEX_ADJUNTOS.Path].Value.ToString()) : null);
+                                    // Its path takes the platform separator, as Bitmap maps none.
+                                    frm.pictureBox1.Image = (File.Exists(workPath + dataGridViewAdjuntos.Rows[e.RowIndex].Cells[(int)COLUMN_INDEX_ADJUNTOS.Path].Value.ToString()) ? new System.Drawing.Bitmap((workPath + dataGridViewAdjuntos.Rows[e.RowIndex].Cells[(int)COLUMN_INDEX_ADJUNTOS.Path].Value.ToString()).Replace('\\', Path.DirectorySeparatorChar)) : null);
                                 }
                                 else
                                 {
@@ -166,11 +167,11 @@ namespace GesFicCom
                         else
                         {
                             frmPreview frm = new frmPreview();
-                            // The same relative-versus-absolute rule applies when the file is
-                            // shown in the browser preview.
+                            // The same relative-versus-absolute rule and separator apply when
+                            // the file is shown in the browser preview.
                             if (dataGridViewAdjuntos.Rows[e.RowIndex].Cells[(int)COLUMN_INDEX_ADJUNTOS.Path].Value.ToString().StartsWith("\\ADJUNTOS\\"))
                             {
-                                frm.webBrowser1.Navigate(workPath + dataGridViewAdjuntos.Rows[e.RowIndex].Cells[(int)COLUMN_INDEX_ADJUNTOS.Path].Value.ToString());
+                                frm.webBrowser1.Navigate((workPath + dataGridViewAdjuntos.Rows[e.RowIndex].Cells[(int)COLUMN_INDEX_ADJUNTOS.Path].Value.ToString()).Replace('\\', Path.DirectorySeparatorChar));
                             }
                             else
                             {
