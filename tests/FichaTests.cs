@@ -179,6 +179,37 @@ namespace Tests
             Assert.True(ficha.IsDisposed);
         }
 
+        [Fact]
+        public void Porcentaje_se_elige_en_la_lista_de_su_tipo_y_se_guarda()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            new XDocument(new XElement("PORCENTAJES", new XElement("PORCENTAJE", "0,25 - 1%"), new XElement("PORCENTAJE", "1 - 2,5%")))
+                .Save(Path.Combine(principal.auxTablesPath, "TTOXPORCENFICH1.xml"));
+            string adjunto = Path.Combine(Entorno.Temporal(), "etiqueta.pdf");
+            File.WriteAllText(adjunto, "%PDF");
+            frmFicha ficha = NuevaRellena(principal, adjunto);
+            Pestana(ficha, "tabPage2");
+            DataGridView grid = Control<DataGridView>(ficha, "dataGridView1");
+
+            // Agua (Peligrosidad 2) and Metanol (Peligrosidad 1), each clicked and picked twice.
+            foreach (var eleccion in new[] { Tuple.Create(0, "20 - 30%"), Tuple.Create(1, "1 - 2,5%"), Tuple.Create(0, "10 - 20%"), Tuple.Create(1, "0,25 - 1%") })
+            {
+                grid.CurrentCell = grid.Rows[eleccion.Item1].Cells[9];
+                Dialogos.Evento(ficha, "dataGridView1_CellClick", new DataGridViewCellEventArgs(9, eleccion.Item1));
+                Assert.True(grid.BeginEdit(true));
+                ComboBox combo = (ComboBox)grid.EditingControl;
+                Assert.Equal(eleccion.Item1 == 1 ? 2 : 9, combo.Items.Count);
+                combo.SelectedItem = eleccion.Item2;
+                Assert.True(grid.EndEdit());
+            }
+            Assert.Equal(10, grid.Rows[0].Cells.Count);
+            string file = Path.Combine(principal.workPath, "limpiador.xml");
+            Dialogos.Responder(() => Menu(principal, "Guardar"), Dialogos.Fichero(file));
+
+            Assert.Equal(new[] { "Agua:10 - 20%", "Metanol:0,25 - 1%" }, XDocument.Load(file).Descendants("COMPONENTE")
+                .Select(c => c.Attribute("QUIMICA").Value + ":" + c.Attribute("PORCENTAJE").Value).OrderBy(c => c));
+        }
+
         /// <summary>
         /// A filled ficha saved through the main window: its file.
         /// </summary>

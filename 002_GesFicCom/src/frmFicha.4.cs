@@ -608,14 +608,14 @@ namespace GesFicCom
         }
 
         /// <summary>
-        /// Builds a combo cell from the text of every fieldOrder element in an XML file under
-        /// auxTablesPath. A missing file shows a warning; a missing file or a load failure both
-        /// return an empty combo.
+        /// Fills a combo cell, in place of its items, with the text of every fieldOrder element
+        /// in an XML file under auxTablesPath. A missing file shows a warning; a missing file or a
+        /// load failure both leave the combo empty.
         /// </summary>
-        private DataGridViewComboBoxCell cargarComboBox(string file, string fieldOrder)
+        private DataGridViewComboBoxCell cargarComboBox(DataGridViewComboBoxCell combo, string file, string fieldOrder)
         {
             List<string> items = new List<string>();
-            DataGridViewComboBoxCell combo = new DataGridViewComboBoxCell();
+            combo.Items.Clear();
             string filePath = string.Empty;
 
             try
@@ -915,15 +915,15 @@ namespace GesFicCom
                         Row.Cells[1].Value.ToString().Trim() == "Peligrosidad 2" ||
                         Row.Cells[1].Value.ToString().Trim() == "No Clasificado")
                     {
-                        // Column 9 is replaced by a new combo cell loaded with the band list that
-                        // fits the row's type. Types not named here keep their existing cell.
-                        Row.Cells[9] = (DataGridViewCell)cargarComboBox("TTOXPORCENFICH.xml", "PORCENTAJE");
+                        // Column 9's combo cell is loaded with the band list that fits the row's
+                        // type. Types not named here keep their existing list.
+                        cargarComboBox((DataGridViewComboBoxCell)Row.Cells[9], "TTOXPORCENFICH.xml", "PORCENTAJE");
                     }
                     else
                     {
                         if (Row.Cells[1].Value.ToString().Trim() == "Peligrosidad 1")
                         {
-                            Row.Cells[9] = (DataGridViewCell)cargarComboBox("TTOXPORCENFICH1.xml", "PORCENTAJE");
+                            cargarComboBox((DataGridViewComboBoxCell)Row.Cells[9], "TTOXPORCENFICH1.xml", "PORCENTAJE");
                         }
                     }
                 }
@@ -937,13 +937,13 @@ namespace GesFicCom
                         Row.Cells[1].Value.ToString().Trim() == "Peligrosidad 2" ||
                         Row.Cells[1].Value.ToString().Trim() == "No Clasificado")
                     {
-                        Row.Cells[9] = (DataGridViewCell)cargarComboBox("TTOXPORCENFICH.xml", "PORCENTAJE");
+                        cargarComboBox((DataGridViewComboBoxCell)Row.Cells[9], "TTOXPORCENFICH.xml", "PORCENTAJE");
                     }
                     else
                     {
                         if (Row.Cells[1].Value.ToString().Trim() == "Peligrosidad 1")
                         {
-                            Row.Cells[9] = (DataGridViewCell)cargarComboBox("TTOXPORCENFICH1.xml", "PORCENTAJE");
+                            cargarComboBox((DataGridViewComboBoxCell)Row.Cells[9], "TTOXPORCENFICH1.xml", "PORCENTAJE");
                         }
                     }
                 }
