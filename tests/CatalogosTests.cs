@@ -106,6 +106,76 @@ namespace Tests
             Assert.All(empresas, e => Assert.NotNull(e.logo));
         }
 
+        /// <summary>
+        /// Types a value into the current cell, as its user does after clicking it.
+        /// </summary>
+        private static void Escribir(DataGridView grid, string texto)
+        {
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = texto;
+        }
+
+        /// <summary>
+        /// Puts the current cell on the grid's new row, types a value there unless it is null,
+        /// and clicks the next cell of the first row. Returns the row typed in.
+        /// </summary>
+        private static int FilaNueva(DataGridView grid, int columna, string texto)
+        {
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[columna];
+            int fila = grid.CurrentCell.RowIndex;
+            if (texto != null) Escribir(grid, texto);
+            grid.CurrentCell = grid.Rows[0].Cells[columna + 1];
+            return fila;
+        }
+
+        [Fact]
+        public void Empresas_clic_y_tecleo_editan_la_fila_nueva_rellena_se_guarda_y_la_vacia_se_elimina_o_no_se_guarda()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            Dialogos.Responder(() => Menu(principal, "Empresas"), Dialogos.Con<frmEmpresa>(f =>
+            {
+                DataGridView grid = Control<DataGridView>(f, "dataGridView1");
+                grid.CurrentCell = grid.Rows[0].Cells[3];
+                Celda(f, "dataGridView1_CellContentClick", 3, 0);
+                Escribir(grid, "C/ Nueva 7");
+                FilaNueva(grid, 1, "Pinturas Este");
+                FilaNueva(grid, 1, null);
+                int vacia = FilaNueva(grid, 1, null);
+                grid.CurrentCell = grid.Rows[vacia].Cells[0];
+                Celda(f, "dataGridView1_CellContentClick", 0, vacia);
+                grid.CurrentCell = grid.Rows[vacia].Cells[1];
+                Dialogos.Evento(f, "buttonEliminar_Click");
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Dialogos.Evento(f, "buttonGuardar_Click");
+                Control<Button>(f, "buttonCancelar").PerformClick();
+            }));
+            XElement[] guardadas = XDocument.Load(Path.Combine(principal.listViewPath, "EMPRESAS.xml")).Root.Elements().ToArray();
+            Assert.Equal(new[] { "Química Sur", "Laboratorio Norte", "Pinturas Este" }, guardadas.Select(e => e.Attribute("NOMBRE").Value));
+            Assert.Equal("C/ Nueva 7", guardadas[0].Attribute("DIRECCION").Value);
+        }
+
+        [Fact]
+        public void Ingredientes_la_fila_nueva_marcada_no_se_guarda_y_la_tecleada_con_CLP_elegido_en_edicion_si()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            Dialogos.Responder(() => Menu(principal, "Ingredientes"), Dialogos.Con<frmInfoComponente>(f =>
+            {
+                DataGridView grid = Control<DataGridView>(f, "dataGridView1");
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+                Celda(f, "dataGridView1_CellContentClick", 0, grid.CurrentCell.RowIndex);
+                int fila = FilaNueva(grid, 3, "Glicerina");
+                grid.CurrentCell = grid.Rows[fila].Cells[6];
+                grid.BeginEdit(true);
+                Celda(f, "dataGridView1_CellClick", 6, fila);
+                grid.CurrentCell = grid.Rows[0].Cells[4];
+                Dialogos.Evento(f, "buttonGuardar_Click");
+                Control<Button>(f, "buttonCancelar").PerformClick();
+            }), Marcar("No clasificado"));
+            List<Componente_Hoja> guardados = new ProcessDatos().cargarIngredientes(Path.Combine(principal.listViewPath, "INGREDIENTES.xml"));
+            Assert.Equal(new[] { "Agua", "Metanol", "Perfume", "Glicerina" }, guardados.Select(c => c.quimica));
+            Assert.Equal("No clasificado", guardados[3].clp);
+        }
+
         [Fact]
         public void Ingredientes_alta_por_CAS_registrado_cambio_a_uno_nuevo_CLP_por_selector_baja_y_guardado()
         {

@@ -106,6 +106,7 @@ namespace GesFicCom
             // The hidden link column holds the logo's file path, bound to logofile. Column 9 only
             // shows the picture.
             dataGridView1.Columns[LOGO].DataPropertyName = "logofile";
+            dataGridView1.CellEnter += FilaNueva.Entrar;
         }
         #endregion
         #region Event Controler
@@ -363,6 +364,10 @@ namespace GesFicCom
                                 isChanged = true;
                             }
                             break;
+                        default:
+                            // A click on text only makes its cell current: the reset below would
+                            // move the current cell to the tick column, where typing ticks.
+                            return;
                     }
                     // Passing false means the schema is unchanged and only the values are reread
                     // from the list.
@@ -468,6 +473,10 @@ namespace GesFicCom
         private void buttonEliminar_Click(object sender, EventArgs e)
         {
             Boolean isremoved = false;//Variable de control de la Seección de formularios
+            // No cell stays current while rows go: Mono moves the current cell of a row it
+            // removes to the next row, the new row after the last one, whose item it then adds
+            // while the removed row is still in the grid.
+            dataGridView1.CurrentCell = null;
             DataGridViewCheckBoxCell cell = new DataGridViewCheckBoxCell();
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
@@ -507,7 +516,8 @@ namespace GesFicCom
             ProcessDatos p = new ProcessDatos();
             // The file name is always EMPRESAS.xml inside listViewPath. The name passed to
             // CargaEmpresas is not used, so a list loaded from another file is written here.
-            p.guardarEmpresas(empresas, this.listViewPath,"EMPRESAS.xml");
+            // Companies with every field empty, such as a new row entered and left, are not saved.
+            p.guardarEmpresas(empresas.FindAll(x => !string.IsNullOrWhiteSpace(x.nombre + x.logofile + x.cif + x.direccion + x.telefono + x.fax + x.email + x.personacontacto + x.cargo)), this.listViewPath,"EMPRESAS.xml");
             // Clearing the flag stops the closing prompt from asking to save what was just
             // written.
             this.isChanged = false;

@@ -93,6 +93,7 @@ namespace GesFicCom
             dataGridView1.Columns[8].HeaderText = "Porcentaje";
             dataGridView1.Columns[8].ToolTipText = "Porcentaje";
             dataGridView1.Columns[8].DataPropertyName = "porcentaje";         
+            dataGridView1.CellEnter += FilaNueva.Entrar;
             //=======================================================================================
         }
 
@@ -379,6 +380,10 @@ namespace GesFicCom
         {
             bool selectAlgun = false;
             DataGridViewCheckBoxCell check = new DataGridViewCheckBoxCell();
+            // No cell stays current while rows go: Mono moves the current cell of a row it
+            // removes to the next row, the new row after the last one, whose item it then adds
+            // while the removed row is still in the grid.
+            dataGridView1.CurrentCell = null;
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
                 // Mono keeps the new row's check cell null whatever is written to it.
@@ -415,9 +420,10 @@ namespace GesFicCom
 
             //CARGA INGREDIENTES EN EL FICHERO XML
             ProcessDatos data = new ProcessDatos();
-            // Always saves the full componentes list, not search results, as INGREDIENTES.xml in
-            // the folder given to CargaComponentes, whatever file name was loaded.
-            data.guardarIngredientes(componentes, listViewPath, "INGREDIENTES.xml");
+            // Always saves from the full componentes list, not search results, as INGREDIENTES.xml
+            // in the folder given to CargaComponentes, whatever file name was loaded. Ingredients
+            // with every field empty, such as a new row entered and left, are not saved.
+            data.guardarIngredientes(componentes.FindAll(x => !string.IsNullOrWhiteSpace(x.tipo + x.quimica + x.ncas + x.inci + x.farmacopea + x.familia + x.infoadicional + x.clp + x.porcentaje)), listViewPath, "INGREDIENTES.xml");
 
             // Because the flag is cleared here, saving from buttonUsar keeps FormClosing from
             // asking again.
@@ -572,6 +578,9 @@ namespace GesFicCom
                         
                         if (f.ShowDialog() == DialogResult.OK)
                         {
+                            // A click on the current cell starts its edit under Mono: it ends
+                            // here, or its text would overwrite the picked value when it ended.
+                            dataGridView1.EndEdit();
                             dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = string.Empty;
                             dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = f.selectValue;
 
