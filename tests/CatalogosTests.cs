@@ -26,7 +26,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Adds blank rows to a catalogue grid through its bound list (see FichaTests.Adjuntar).
+        /// Adds blank rows to a catalogue grid through its bound list, with the new row switched off.
         /// </summary>
         private static void Filas<T>(Form f, string lista, string fuente, int n) where T : new()
         {

@@ -125,21 +125,18 @@ namespace Tests
         }
 
         /// <summary>
-        /// Adds an attachment row and browses its file. Mono's grid mishandles its new row when
-        /// code moves into it (it adds items twice, or fails when the bound list grows), so the
-        /// row is added to the bound list, as the grid's binding does when the user types in the
-        /// new row, with the new row switched off meanwhile.
+        /// Adds an attachment as its user does: Añadir Adjunto puts the current cell on the new
+        /// row's type, picked in its list, and the file is browsed with the row's button.
         /// </summary>
         internal static void Adjuntar(frmFicha ficha, string adjunto)
         {
             DataGridView grid = Control<DataGridView>(ficha, "dataGridViewAdjuntos");
-            grid.AllowUserToAddRows = false;
-            ficha.ficha.adjuntos.Add(new Adjunto_Ficha(false, null, "Etiqueta"));
-            Dialogos.Campo<BindingSource>(ficha, "adjuntosBindingSource").ResetBindings(false);
-            grid.AllowUserToAddRows = true;
-            int fila = ficha.ficha.adjuntos.Count - 1;
+            Dialogos.Evento(ficha, "buttonAdjuntarFich_Click");
+            int fila = grid.CurrentCell.RowIndex;
+            grid.BeginEdit(true);
+            ((ComboBox)grid.EditingControl).SelectedItem = "Etiqueta";
             Dialogos.Responder(() => Dialogos.Evento(ficha, "dataGridViewAdjuntos_CellContentClick", new DataGridViewCellEventArgs(3, fila)), Dialogos.Fichero(adjunto));
-            Assert.Equal(adjunto, ficha.ficha.adjuntos[fila].path);
+            Assert.Equal(new[] { "Etiqueta", adjunto }, new[] { ficha.ficha.adjuntos[fila].tipo, ficha.ficha.adjuntos[fila].path });
         }
 
         [Fact]
@@ -422,6 +419,28 @@ namespace Tests
 
             Assert.Equal(imagen, ficha.ficha.adjuntos.Single().path);
             Assert.Contains("Debe seleccionar algún Adjunto", Dialogos.Responder(() => Dialogos.Evento(ficha, "buttonEliminarFich_Click")).Mensajes.Single());
+        }
+
+        [Fact]
+        public void Adjuntos_la_fila_nueva_dejada_vacia_o_marcada_y_eliminada_no_se_guarda()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            string adjunto = Path.Combine(Entorno.Temporal(), "etiqueta.pdf");
+            File.WriteAllText(adjunto, "%PDF");
+            frmFicha ficha = NuevaRellena(principal, adjunto);
+            DataGridView grid = Control<DataGridView>(ficha, "dataGridViewAdjuntos");
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[2];
+            grid.CurrentCell = grid.Rows[0].Cells[2];
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+            int fila = grid.CurrentCell.RowIndex;
+            Dialogos.Evento(ficha, "dataGridViewAdjuntos_CellContentClick", new DataGridViewCellEventArgs(0, fila));
+            grid.CurrentCell = grid.Rows[fila].Cells[1];
+            Assert.Empty(Dialogos.Responder(() => Dialogos.Evento(ficha, "buttonEliminarFich_Click")).Mensajes);
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            string file = Path.Combine(principal.workPath, "limpiador.xml");
+            Dialogos.Responder(() => Menu(principal, "Guardar"), Dialogos.Fichero(file));
+
+            Assert.Equal(new[] { "Etiqueta \\ADJUNTOS\\etiqueta.pdf" }, XDocument.Load(file).Descendants("ADJ").Select(a => a.Attribute("TIPO").Value + " " + a.Attribute("PATH").Value));
         }
 
         [Fact]

@@ -81,6 +81,7 @@ namespace GesFicCom
             this.dataGridViewAdjuntos.Columns[2].HeaderText = "Ruta de Acceso";
             this.dataGridViewAdjuntos.Columns[2].ToolTipText = "Ruta de Acceso";
             this.dataGridViewAdjuntos.Columns[2].DataPropertyName = "path";
+            this.dataGridViewAdjuntos.CellEnter += FilaNueva.Entrar;
 
             cargarToolTips();
             

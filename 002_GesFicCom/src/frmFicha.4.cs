@@ -89,6 +89,10 @@ namespace GesFicCom
             // valid records whether any row was checked; it decides whether the warning below is
             // shown.
             bool valid = false;
+            // No cell stays current while rows go: Mono moves the current cell of a row it
+            // removes to the next row, the new row after the last one, whose item it then adds
+            // while the removed row is still in the grid.
+            dataGridViewAdjuntos.CurrentCell = null;
             DataGridViewCheckBoxCell checkBoxCell = new DataGridViewCheckBoxCell();
             foreach (DataGridViewRow Row in dataGridViewAdjuntos.Rows)
             {
