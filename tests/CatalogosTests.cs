@@ -209,6 +209,31 @@ namespace Tests
             Assert.Equal(new[] { "No Clasificado", "Peligrosidad 2", "Peligrosidad 2" }, guardados.Select(c => c.tipo));
             Assert.Equal(new[] { "7732-18-5", "123456", "64175" }, guardados.Select(c => c.ncas));
             Assert.Equal(new[] { "No clasificado", h302, etanol }, guardados.Select(c => c.clp));
+
+            // A CLP picked alone is a change that closing asks to save.
+            Dialogos.Responder(() => Menu(principal, "Ingredientes"), Dialogos.Con<frmInfoComponente>(f =>
+            {
+                Celda(f, "dataGridView1_CellClick", 6, 1);
+                Control<Button>(f, "buttonCancelar").PerformClick();
+            }), Marcar("Eye Irrit. 2 H319"), Dialogos.Mensaje("Guardar los cambios", "Yes"));
+            Assert.Contains("Eye Irrit. 2 H319", new ProcessDatos().cargarIngredientes(Path.Combine(principal.listViewPath, "INGREDIENTES.xml"))[1].clp);
+        }
+
+        [Fact]
+        public void Ingredientes_se_ordenan_por_familia()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            var cabecera = new DataGridViewCellMouseEventArgs(5, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            string orden = null;
+            Dialogos.Responder(() => Menu(principal, "Ingredientes"), Dialogos.Con<frmInfoComponente>(f =>
+            {
+                DataGridView grid = Control<DataGridView>(f, "dataGridView1");
+                for (int i = 0; i < 3; i++) grid.Rows[i].Cells[5].Value = "CBA"[i].ToString();
+                Dialogos.Evento(f, "dataGridView1_ColumnHeaderMouseClick", cabecera);
+                orden = string.Join(",", grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[3].Value));
+                Control<Button>(f, "buttonCancelar").PerformClick();
+            }));
+            Assert.Equal("Perfume,Metanol,Agua", orden);
         }
 
         [Fact]

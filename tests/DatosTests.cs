@@ -119,7 +119,7 @@ namespace Tests
             Assert.Equal(new[] { "Limpiador\nmultiusos", "05/03/2024", "7" }, cargada.datos.Select(x => x.valor));
             Assert.Equal("\\ADJUNTOS\\etiqueta.txt", cargada.adjuntos.Single().path);
             Assert.Equal("Etiqueta", cargada.adjuntos.Single().tipo);
-            // Sorted by the band text, descending; names and CLP come back unescaped.
+            // Sorted by the band, descending; names and CLP come back unescaped.
             Assert.Equal(new[] { "Metanol <puro>", "Agua" }, cargada.sustancias.Select(s => s.quimica));
             Assert.Equal("Acute Tox. 3 H301 \"oral\"", cargada.sustancias[0].clp);
         }
@@ -173,7 +173,8 @@ namespace Tests
         {
             string dir = Entorno.Temporal();
             string file = Path.Combine(dir, "vieja.xml");
-            File.WriteAllText(file, "<PRODUCTO ID=\"7\"><DATOS><CAMPO ETICARGA=\"..NOMB:\" DESCRIPCION=\"Nombre\">Lejía</CAMPO></DATOS>" +
+            // An empty creation date is left out, as every other field is kept.
+            File.WriteAllText(file, "<PRODUCTO ID=\"7\"><DATOS><CAMPO ETICARGA=\"..NOMB:\" DESCRIPCION=\"Nombre\">Lejía</CAMPO><CAMPO ETICARGA=\"..FECR:\"></CAMPO></DATOS>" +
                 "<COMPONENTES><COMPONENTE INCI=\"AQUA\" PORCENTAJE=\"&gt;= 75%\" FAMILIA=\"Disolventes\"/></COMPONENTES></PRODUCTO>");
             Assert.Contains("Ficha Guardada Correctamente.", Migrar(TYPES.FICHAS, file).Mensajes.Single());
             XElement comp = XDocument.Load(file).Descendants("COMPONENTE").Single();
@@ -186,6 +187,11 @@ namespace Tests
             File.WriteAllText(invalida, "<FICHA/>");
             Assert.Contains("Resultado de la Migración", Migrar(TYPES.FICHAS, invalida).Mensajes.Single());
             Assert.Equal("<FICHA/>", File.ReadAllText(invalida));
+
+            // Saved without the form, a field with no caption is kept too.
+            Ficha sinForm = new Ficha(new List<Dato_Ficha> { new Dato_Ficha("..NOMB:", "Lejía") }, new List<Adjunto_Ficha>(), new List<Sustancia>());
+            Assert.Contains("Ficha Guardada Correctamente.", Dialogos.Responder(() => sinForm.guardarFicha(dir, "", file, true, null)).Mensajes.Single());
+            Assert.Equal("Lejía", XDocument.Load(file).Descendants("CAMPO").Single().Value);
         }
 
         [Fact]

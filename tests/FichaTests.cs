@@ -153,6 +153,14 @@ namespace Tests
             string adjunto = Path.Combine(Entorno.Temporal(), "etiqueta.pdf");
             File.WriteAllText(adjunto, "%PDF");
             frmFicha ficha = NuevaRellena(principal, adjunto);
+            // A cancelled file dialog saves and registers nothing, and the ficha stays open.
+            Assert.Empty(Dialogos.Responder(() => Menu(principal, "Guardar"), new Respuesta
+            {
+                Es = f => f.GetType().Name == "DialogForm",
+                Hacer = f => f.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick()
+            }).Mensajes);
+            Assert.False(File.Exists(Path.Combine(principal.printPath, "Pendientes.xml")));
+            Assert.False(ficha.IsDisposed);
             string file = Path.Combine(principal.workPath, "limpiador.xml");
             Dialogos guardar = Dialogos.Responder(() => Menu(principal, "Guardar"), Dialogos.Fichero(file));
             Assert.Contains(guardar.Mensajes, m => m.Contains("Ficha Guardada Correctamente."));
@@ -187,6 +195,10 @@ namespace Tests
             frmFicha ficha = NuevaRellena(principal, adjunto);
             Pestana(ficha, "tabPage2");
             DataGridView grid = Control<DataGridView>(ficha, "dataGridView1");
+            // A row whose percentages were both cleared is flagged, not saved.
+            grid.Rows[0].Cells[8].Value = null;
+            grid.Rows[0].Cells[9].Value = null;
+            Assert.Contains(Dialogos.Responder(() => Menu(principal, "Guardar")).Mensajes, m => m.Contains("Los porcentajes del campo \"Composición Cuantitativa\" son obligatorios"));
 
             // Agua (Peligrosidad 2) and Metanol (Peligrosidad 1), each clicked and picked twice.
             foreach (var eleccion in new[] { Tuple.Create(0, "20 - 30%"), Tuple.Create(1, "1 - 2,5%"), Tuple.Create(0, "10 - 20%"), Tuple.Create(1, "0,25 - 1%") })
@@ -422,6 +434,28 @@ namespace Tests
         }
 
         [Fact]
+        public void Composicion_se_ordena_por_familia_y_elimina_solo_los_ingredientes_marcados()
+        {
+            GestionFichas principal = PrincipalConCatalogos();
+            Menu(principal, "Nueva");
+            frmFicha ficha = (frmFicha)principal.ActiveMdiChild;
+            Pestana(ficha, "tabPage2");
+            Dialogos.Responder(() => Dialogos.Evento(ficha, "buttonActualizar_Click"), Dialogos.Con<frmInfoComponente>(f => Usar(f, f.buttonUsar, 3, "Agua", "Metanol")));
+            ficha.ficha.sustancias[0].familia = "Disolventes";
+            ficha.ficha.sustancias[1].familia = "Metanoles";
+            Dialogos.Evento(ficha, "dataGridView1_ColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(5, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Assert.Equal(new[] { "Agua", "Metanol" }, ficha.ficha.sustancias.Select(s => s.quimica));
+
+            DataGridView grid = Control<DataGridView>(ficha, "dataGridView1");
+            grid.Rows[0].Selected = true;
+            Assert.Contains("Debe seleccionar algún Componente", Dialogos.Responder(() => Dialogos.Evento(ficha, "buttonEliminar_Click")).Mensajes.Single());
+            Assert.Equal(2, ficha.ficha.sustancias.Count);
+            grid.Rows[1].Cells[0].Value = true;
+            Assert.Empty(Dialogos.Responder(() => Dialogos.Evento(ficha, "buttonEliminar_Click")).Mensajes);
+            Assert.Equal(new[] { "Agua" }, ficha.ficha.sustancias.Select(s => s.quimica));
+        }
+
+        [Fact]
         public void Adjuntos_la_fila_nueva_dejada_vacia_o_marcada_y_eliminada_no_se_guarda()
         {
             GestionFichas principal = PrincipalConCatalogos();
@@ -430,6 +464,8 @@ namespace Tests
             frmFicha ficha = NuevaRellena(principal, adjunto);
             DataGridView grid = Control<DataGridView>(ficha, "dataGridViewAdjuntos");
             grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[2];
+            // Its path cell, still empty, opens nothing.
+            Assert.Empty(Dialogos.Responder(() => Dialogos.Evento(ficha, "dataGridViewAdjuntos_CellContentClick", new DataGridViewCellEventArgs(2, grid.CurrentCell.RowIndex))).Mensajes);
             grid.CurrentCell = grid.Rows[0].Cells[2];
             grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
             int fila = grid.CurrentCell.RowIndex;
@@ -455,10 +491,10 @@ namespace Tests
 
             frmFicha ficha = Abrir(principal, "Editar", file);
             Assert.Equal("\\ADJUNTOS\\etiqueta.jpg", ficha.ficha.adjuntos.Single().path);
-            System.Drawing.Image vista = null;
+            int ancho = 0;
             Dialogos.Responder(() => Dialogos.Evento(ficha, "dataGridViewAdjuntos_CellContentClick", new DataGridViewCellEventArgs(2, 0)),
-                Dialogos.Con<frmImagenes>(f => { vista = f.pictureBox1.Image; f.Close(); }));
-            Assert.Equal(6, vista.Width);
+                Dialogos.Con<frmImagenes>(f => { ancho = f.pictureBox1.Image.Width; f.Close(); }));
+            Assert.Equal(6, ancho);
         }
 
         [Fact]

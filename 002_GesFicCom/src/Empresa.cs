@@ -32,7 +32,9 @@ namespace GesFicCom
             {
                 xlogofile = value;
                 // Setting the file path also reloads the image: an empty, null or missing path
-                // clears the logo. The Bitmap keeps the file open while it lives.
+                // clears the logo. The Bitmap keeps the file open while it lives, so the one it
+                // replaces is released.
+                if (xlogo != null) xlogo.Dispose();
                 xlogo = (value != null && value != string.Empty && File.Exists(value)) ? new Bitmap(value) : null;
             }
         }
@@ -51,9 +53,9 @@ namespace GesFicCom
             this.selected = selected;
             this.nombre = nombre;
             this.logofile = logofile;
-            // Overwrites the logo already loaded by the logofile setter above, so the file is read
-            // twice. A null path yields no logo because File.Exists returns false.
-            this.logo = File.Exists(logofile) ? new Bitmap(logofile) : null;
+            // Keeps the logo already loaded by the logofile setter above, so the file is read
+            // once. A null path yields no logo because File.Exists returns false.
+            this.logo = File.Exists(logofile) ? this.logo : null;
             this.cif = cif;
             this.direccion = direccion;
             this.telefono = telefono;

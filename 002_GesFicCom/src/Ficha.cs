@@ -179,8 +179,8 @@ namespace GesFicCom
                 foreach (Dato_Ficha ficha in datos)
                 {
                     // Without withoutForm, a null descripcion or valor throws here, which is
-                    // caught and reported as a save error.
-                    if ((ficha.descripcion.Trim() != string.Empty && ficha.etiquetacarga != null && ficha.etiquetacarga != string.Empty && ficha.valor.Trim() != string.Empty) || withoutForm)
+                    // caught and reported as a save error; withoutForm is tested first.
+                    if (withoutForm || (ficha.descripcion.Trim() != string.Empty && ficha.etiquetacarga != null && ficha.etiquetacarga != string.Empty && ficha.valor.Trim() != string.Empty))
                     {
                         // These two labels hold dates; a date that cannot be parsed throws and
                         // aborts the whole save.
@@ -190,9 +190,9 @@ namespace GesFicCom
                             DateTimeFormatInfo dateTimeInfo = new DateTimeFormatInfo();
                             dateTimeInfo.ShortDatePattern = "dd/MM/yyyy";
                             dateTimeInfo.DateSeparator = @"/";
-                            // These values are an empty masked date box; the field is then left
-                            // out of the file.
-                            if (ficha.valor != "  /  /" && ficha.valor != "  .  ." && ficha.valor != "/  /")
+                            // These values, and an empty one, are an empty masked date box; the
+                            // field is then left out of the file.
+                            if (ficha.valor != null && ficha.valor.Trim() != string.Empty && ficha.valor != "  /  /" && ficha.valor != "  .  ." && ficha.valor != "/  /")
                             {
                                 DateTime dtValue = System.Convert.ToDateTime(ficha.valor, dateTimeInfo);
                                 string d_valor = (dtValue).ToString("dd/MM/yyyy", CultureInfo.CreateSpecificCulture("es-ES"));
@@ -260,13 +260,13 @@ namespace GesFicCom
                 //Orden por Porcentaje
                 foreach (var item in sustancias)
                 {
-                    // Sorts descending by text, not by number, so "9%" comes before "10%". The
-                    // sort runs once if any entry has a fixed percentage.
+                    // Sorts descending by number, so "10%" comes before "9%". The sort runs once
+                    // if any entry has a fixed percentage.
                     if (item.porcentajefijo != null && item.porcentajefijo.ToString().Trim() != string.Empty)
                     {
                         sustancias.Sort(delegate(Sustancia x, Sustancia y)
                         {
-                            return string.Compare(y.porcentajefijo, x.porcentajefijo);
+                            return Valor_Porcentaje(y.porcentajefijo).CompareTo(Valor_Porcentaje(x.porcentajefijo));
                         });
 
                         break;
@@ -280,7 +280,7 @@ namespace GesFicCom
                     {
                         sustancias.Sort(delegate(Sustancia x, Sustancia y)
                         {
-                            return string.Compare(y.porcentaje, x.porcentaje);
+                            return Valor_Porcentaje(y.porcentaje).CompareTo(Valor_Porcentaje(x.porcentaje));
                         });
 
                         break;
@@ -422,6 +422,17 @@ namespace GesFicCom
             }
 
             return r_Porcentaje;
+        }
+
+        /// <summary>
+        /// The first number of a percentage or band, e.g. 10 for "10 - 20%" and 0,25 for "0,25%";
+        /// a blank or null value gives 0.
+        /// </summary>
+        private decimal Valor_Porcentaje(string porcentaje)
+        {
+            decimal valor;
+            string numero = new string((porcentaje ?? string.Empty).SkipWhile(c => !char.IsDigit(c)).TakeWhile(c => char.IsDigit(c) || c == ',' || c == '.').ToArray());
+            return decimal.TryParse(numero.Replace('.', ','), NumberStyles.Number, CultureInfo.CreateSpecificCulture("es-ES"), out valor) ? valor : 0;
         }
 
         /// <summary>

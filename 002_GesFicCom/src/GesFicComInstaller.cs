@@ -31,8 +31,7 @@ namespace GesFicCom
         public override void Install(IDictionary stateSaver)
         {
             base.Install(stateSaver);
-            // Only the fallback before the try; the INSTALLDIR parameter overwrites it, so a
-            // missing parameter leaves the PATH setting null.
+            // The fallbacks before the try stay where a parameter is missing.
             string path = AppDomain.CurrentDomain.BaseDirectory.ToString();
             string empresa_name = string.Empty;
             string empresa_logo = string.Empty;
@@ -41,10 +40,10 @@ namespace GesFicCom
 
             try
             {
-                path = Context.Parameters["INSTALLDIR"];
-                empresa_name = Context.Parameters["EmpresaName"];
-                empresa_logo = Context.Parameters["EmpresaLogo"];
-                publickey = Context.Parameters["PublicKey"];
+                path = Context.Parameters["INSTALLDIR"] ?? path;
+                empresa_name = Context.Parameters["EmpresaName"] ?? empresa_name;
+                empresa_logo = Context.Parameters["EmpresaLogo"] ?? empresa_logo;
+                publickey = Context.Parameters["PublicKey"] ?? publickey;
                 // assemblypath is the full path of the installed executable; the config file sits
                 // next to it.
                 folder = Context.Parameters["assemblypath"];

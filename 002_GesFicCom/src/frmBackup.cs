@@ -39,7 +39,7 @@ namespace GesFicCom
         /// </summary>
         private void frmBackup_Load(object sender, EventArgs e)
         {
-            if (accion.Equals(BACKUP_ACTIONS.CREAR))
+            if (BACKUP_ACTIONS.CREAR.Equals(accion))
             {
                 buttonAceptar.Image = Properties.Resources.upload;
             }
@@ -57,7 +57,7 @@ namespace GesFicCom
 
         private void buttonAceptar_Click(object sender, EventArgs e)
         {
-            if (accion.Equals(BACKUP_ACTIONS.CREAR))
+            if (BACKUP_ACTIONS.CREAR.Equals(accion))
             {
                 crearCopia();
             }

@@ -79,6 +79,7 @@ namespace GesFicCom
                     selectComponente = new Componente_Cas_Ec(false, categoria, query, null, null);
                     this.DialogResult = DialogResult.OK;
                 }
+                frm.Dispose();
                 
 
             }

@@ -346,6 +346,9 @@ namespace GesFicCom
                             {
                                 formImagenes.pictureBox1.Image = File.Exists(dataGridView1.Rows[e.RowIndex].Cells[LOGO].Value.ToString()) ? new Bitmap(dataGridView1.Rows[e.RowIndex].Cells[LOGO].Value.ToString()) : null;
                                 formImagenes.ShowDialog();
+                                // The closed preview releases its picture and the file behind it.
+                                if (formImagenes.pictureBox1.Image != null) formImagenes.pictureBox1.Image.Dispose();
+                                formImagenes.Dispose();
                             }
                             break;
                         case SELECTLOGO:
@@ -398,7 +401,11 @@ namespace GesFicCom
                     cellButton.ToolTipText = "Seleccionar Logo";
                     // The 16x16 icon is offset 3 pixels from the cell's top left corner, which
                     // suits the 25 pixel column width.
-                    e.Graphics.DrawImage(Properties.Resources.search, e.CellBounds.Left + 3, e.CellBounds.Top + 3, 16, 16);
+                    // Each read of the resource makes a new Bitmap, released once drawn.
+                    using (Image search = Properties.Resources.search)
+                    {
+                        e.Graphics.DrawImage(search, e.CellBounds.Left + 3, e.CellBounds.Top + 3, 16, 16);
+                    }
                     // Handled stops the grid from painting the cell again over the icon.
                     e.Handled = true;
                 }
@@ -477,6 +484,9 @@ namespace GesFicCom
             // removes to the next row, the new row after the last one, whose item it then adds
             // while the removed row is still in the grid.
             dataGridView1.CurrentCell = null;
+            // Only the ticked rows are selected below, so a row selected by a click is not
+            // removed.
+            dataGridView1.ClearSelection();
             DataGridViewCheckBoxCell cell = new DataGridViewCheckBoxCell();
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
@@ -572,6 +582,8 @@ namespace GesFicCom
             {
                 buttonGuardar_Click(sender, e);
             }
+            // Answered either way, the question is not asked again on closing.
+            isChanged = false;
 
             // With nothing ticked, DialogResult is not set, so the dialog stays open after the
             // warning.
@@ -581,9 +593,8 @@ namespace GesFicCom
             }
             else
             {
-                // Setting DialogResult closes the modal form, which runs FormClosing. After a Yes
-                // above, isChanged is false and no second prompt appears; after a No, the prompt
-                // is shown again there.
+                // Setting DialogResult closes the modal form, which runs FormClosing. isChanged is
+                // false by now, so no second prompt appears there.
                 this.DialogResult = DialogResult.OK;
             }
         }

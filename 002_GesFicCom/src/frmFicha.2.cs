@@ -283,14 +283,14 @@ namespace GesFicCom
                             dato.descripcion = DES_ERPM_FICHAS;
                             dato.orden = this.textBoxRespon.TabIndex;
                             // The logo is loaded from the path held in logofile; an empty or null
-                            // path clears the picture box.
-                            pictureBoxRespon.Image = dato.logofile != null && dato.logofile != String.Empty ? new Bitmap(dato.logofile) : null;
+                            // path, or a missing file, clears the picture box.
+                            pictureBoxRespon.Image = dato.logofile != null && dato.logofile != String.Empty && File.Exists(dato.logofile) ? new Bitmap(dato.logofile) : null;
                             continue;
                         case IEEF_FICHAS:
                             this.textBoxEmpre.Text = dato.valor != null ? dato.valor.Replace("\n", "\r\n") : string.Empty;
                             dato.descripcion = DES_IEEF_FICHAS;
                             dato.orden = this.textBoxEmpre.TabIndex;
-                            pictureBoxEmpre.Image = dato.logofile != null && dato.logofile != String.Empty ? new Bitmap(dato.logofile) : null;
+                            pictureBoxEmpre.Image = dato.logofile != null && dato.logofile != String.Empty && File.Exists(dato.logofile) ? new Bitmap(dato.logofile) : null;
                             continue;
                         case FIRE_FICHAS:
                             this.comboBoxRemitente.Text = dato.valor;
@@ -605,16 +605,13 @@ namespace GesFicCom
                     direction_CAS = direction_CAS == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
                     break;
                 case 5:
-                    // Column 5 shows "familia" but the sort compares inci, and column 4 compares
-                    // farmacopea while it shows "inci"; the sort key and the shown field are not
-                    // the same here.
                     if (direction_FAMILIA == ListSortDirection.Ascending)
                     {
-                        ficha.sustancias.Sort(delegate(Sustancia x, Sustancia y) { return String.Compare(x.inci, y.inci); }); 
+                        ficha.sustancias.Sort(delegate(Sustancia x, Sustancia y) { return String.Compare(x.familia, y.familia); }); 
                     }
                     else
                     {
-                        ficha.sustancias.Sort(delegate(Sustancia x, Sustancia y) { return String.Compare(y.inci, x.inci); }); 
+                        ficha.sustancias.Sort(delegate(Sustancia x, Sustancia y) { return String.Compare(y.familia, x.familia); }); 
                     }
                     direction_FAMILIA = direction_FAMILIA == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
                     break;

@@ -138,11 +138,11 @@ namespace GesFicCom
                         break;
 
                     case (int)COLUMN_INDEX_ADJUNTOS.Path:
-                        // Value.ToString() runs before the null check below, so a row with no path
-                        // throws here instead of reaching that check.
-                        string ext = System.IO.Path.GetExtension(dataGridViewAdjuntos.Rows[e.RowIndex].Cells[(int)COLUMN_INDEX_ADJUNTOS.Path].Value.ToString());
-                        // The comparison is case-sensitive. ".JPG" or ".png" opens in the browser
-                        // preview, not the image viewer.
+                        // A row with no path yet has nothing to show.
+                        if (dataGridViewAdjuntos.Rows[e.RowIndex].Cells[(int)COLUMN_INDEX_ADJUNTOS.Path].Value == null) break;
+                        string ext = System.IO.Path.GetExtension(dataGridViewAdjuntos.Rows[e.RowIndex].Cells[(int)COLUMN_INDEX_ADJUNTOS.Path].Value.ToString()).ToLowerInvariant();
+                        // The comparison ignores case, so ".JPG" opens in the image viewer too;
+                        // ".png" opens in the browser preview.
                         if (ext == ".jpg" || ext == ".jpeg" || ext == ".gif" || ext == ".bmp")
                         {
                             frmImagenes frm = new frmImagenes();
@@ -163,6 +163,9 @@ namespace GesFicCom
                                 }
                             }
                             frm.ShowDialog();
+                            // The closed viewer releases its image and the file behind it.
+                            if (frm.pictureBox1.Image != null) frm.pictureBox1.Image.Dispose();
+                            frm.Dispose();
                         }
                         else
                         {
@@ -178,6 +181,7 @@ namespace GesFicCom
                                 frm.webBrowser1.Navigate(dataGridViewAdjuntos.Rows[e.RowIndex].Cells[(int)COLUMN_INDEX_ADJUNTOS.Path].Value.ToString());
                             }
                             frm.ShowDialog();
+                            frm.Dispose();
                         }
                         break;
                     case (int)COLUMN_INDEX_ADJUNTOS.Examinar:
@@ -246,11 +250,12 @@ namespace GesFicCom
                 // This runs when the edited cell's value is null, because ToString throws on it.
                 if (e.ColumnIndex == (int)COLUMN_INDEX.Porcentaje)
                 {
-                    dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[(int)COLUMN_INDEX.Rango].Value = string.Empty;
+                    dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[(int)COLUMN_INDEX.Porcentaje].Value = string.Empty;
                 }
                 if (e.ColumnIndex == (int)COLUMN_INDEX.Rango)
                 {
-                    // Both branches clear the Rango cell, whichever column was being edited.
+                    // Each branch clears the null cell that was being edited, as an empty one
+                    // leaves the other cell as it is.
                     dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[(int)COLUMN_INDEX.Rango].Value = string.Empty;
                 }
             }
@@ -375,10 +380,11 @@ namespace GesFicCom
             isChange = true;
             ProcesarEtiqueta(textBoxRespon.TabIndex, textBoxRespon.Text, string.Empty, ERPM_FICHAS, DES_ERPM_FICHAS);
             // An empty responsible-party field is processed a second time with null in place of
-            // string.Empty, and its logo preview is cleared.
+            // string.Empty, and its logo preview is cleared and released.
             if (textBoxRespon.Text.Trim() == string.Empty)
             {
                 ProcesarEtiqueta(textBoxRespon.TabIndex, textBoxRespon.Text, null, ERPM_FICHAS, DES_ERPM_FICHAS);
+                if (pictureBoxRespon.Image != null) pictureBoxRespon.Image.Dispose();
                 pictureBoxRespon.Image = null;
             }
         }
@@ -392,6 +398,7 @@ namespace GesFicCom
             if (textBoxEmpre.Text.Trim() == string.Empty)
             {
                 ProcesarEtiqueta(textBoxEmpre.TabIndex, textBoxEmpre.Text, null, IEEF_FICHAS, DES_IEEF_FICHAS);
+                if (pictureBoxEmpre.Image != null) pictureBoxEmpre.Image.Dispose();
                 pictureBoxEmpre.Image = null;
             }
         }
@@ -624,8 +631,9 @@ namespace GesFicCom
         {
             bool found = false;
             DataGridViewCheckBoxCell Cb = new DataGridViewCheckBoxCell();
-            // Checked rows are also marked as selected, so the removal below covers them together
-            // with any rows the user selected directly.
+            // Only the checked rows are marked as selected, so the removal below covers them and
+            // no row the user selected directly.
+            dataGridView1.ClearSelection();
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
                 Cb = (DataGridViewCheckBoxCell)row.Cells[(int)COLUMN_INDEX.Seleccion];
@@ -641,16 +649,15 @@ namespace GesFicCom
                     found = true;
                 }
             }
-            // This removes every selected row. A row selected without its box checked is removed
-            // too, and isChange is set only when at least one row goes.
+            // This removes every selected row, and isChange is set only when at least one row
+            // goes.
             foreach (DataGridViewRow row in dataGridView1.SelectedRows)
             {
                 isChange = true;
                 // The item goes through the binding source: Mono's grid keeps it in the list.
                 sustanciasBindingSource.Remove(row.DataBoundItem);
             }
-            // The warning depends only on checked boxes. It appears even if directly selected rows
-            // were just removed.
+            // The warning depends only on checked boxes; then no row was removed.
             if (!found)
             {
                 MessageBox.Show("Debe seleccionar algún Componente", "Gestión de Componente", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -93,6 +93,9 @@ namespace GesFicCom
             // removes to the next row, the new row after the last one, whose item it then adds
             // while the removed row is still in the grid.
             dataGridViewAdjuntos.CurrentCell = null;
+            // Only the ticked rows are selected below, so a row selected by a click is not
+            // removed.
+            dataGridViewAdjuntos.ClearSelection();
             DataGridViewCheckBoxCell checkBoxCell = new DataGridViewCheckBoxCell();
             foreach (DataGridViewRow Row in dataGridViewAdjuntos.Rows)
             {
@@ -124,8 +127,7 @@ namespace GesFicCom
                 this.adjuntosBindingSource.Remove(DR.DataBoundItem);
             }
 
-            // The warning shows only when no row was checked. Rows are still removed before this
-            // check.
+            // The warning shows only when no row was checked, and then no row was removed.
             if (!valid)
             {
                 MessageBox.Show("Debe seleccionar algún Adjunto", "Gestión de Elementos Adjuntos", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -266,6 +268,7 @@ namespace GesFicCom
                 // starts.
                 frmMessageBox fmb = new frmMessageBox();
                 fmb.ShowDialog();
+                fmb.Dispose();
             }
 
             // Guardado
@@ -298,8 +301,9 @@ namespace GesFicCom
                         }
                         else
                         {
-                            // A cancelled dialog makes res false, which keeps the form open below.
+                            // A cancelled dialog saves nothing and keeps the form open.
                             res = false;
+                            return res;
                         }
                     }
                     else
@@ -332,7 +336,8 @@ namespace GesFicCom
                     }
 
                     FileInfo r = new FileInfo(file);
-                    // If the file does not exist, nothing is archived, saved or registered.
+                    // If the file does not exist, nothing is archived, saved or registered, and
+                    // the form stays open with its edits.
                     if (r.Exists)
                     {
                         // The old file is copied before Guardar overwrites it, so the archived
@@ -342,6 +347,10 @@ namespace GesFicCom
                         Guardar(file, false);
                         GuardarRegistro(accion, printPath, file, false);
                     }
+                    else
+                    {
+                        res = false;
+                    }
                 }
                 else
                 {
@@ -349,8 +358,8 @@ namespace GesFicCom
                     GuardarRegistro(accion, printPath, file, false);
                 }
 
-                // The form closes only when a path was obtained. Any exception returns false and
-                // leaves it open.
+                // The form closes only when the ficha was saved. Any exception is shown, returns
+                // false and leaves it open.
                 if (res)
                 {
                     this.Close();
@@ -358,8 +367,9 @@ namespace GesFicCom
 
                 return res;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Error al guardar la Ficha " + file + "\n\n " + ex.Message, "Gestión de Fichas Toxicológicas", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
         }
@@ -479,11 +489,11 @@ namespace GesFicCom
                     // column 8 or column 9.
                     if (Row.Cells[1].Value.ToString().Trim() != "SU3-Telf. 24h")
                     {
-                        // When column 8 is null, only column 9 is tested. The tests compare
-                        // against string.Empty, so a null in column 9 is not counted as empty.
+                        // When column 8 is null, only column 9 is tested. A null in column 9
+                        // counts as empty.
                         if (Row.Cells[8].Value != null)
                         {
-                            if (Row.Cells[8].Value.Equals(string.Empty) && Row.Cells[9].Value.Equals(string.Empty))
+                            if (Row.Cells[8].Value.Equals(string.Empty) && Convert.ToString(Row.Cells[9].Value).Equals(string.Empty))
                             {
                                 Row.DefaultCellStyle.BackColor = Color.IndianRed;
                                 valor = false;
@@ -491,7 +501,7 @@ namespace GesFicCom
                         }
                         else
                         {
-                            if (Row.Cells[9].Value.Equals(string.Empty))
+                            if (Convert.ToString(Row.Cells[9].Value).Equals(string.Empty))
                             {
                                 Row.DefaultCellStyle.BackColor = Color.IndianRed;
                                 valor = false;

@@ -25,8 +25,9 @@ namespace GesFicCom
         //VARIABLES CAMBIO EN DATAGRIDVIEW (Marca que alguna Componente se ha modificado)
         private string newValue, oldValue;
         /// <summary>
-        /// Set by any edit outside the check column, by add, delete and a CAS/EC pick. Only
-        /// buttonGuardar clears it. It drives the save prompts in buttonUsar and on closing.
+        /// Set by any edit outside the check column, by add, delete and a CAS/EC or CLP pick.
+        /// buttonGuardar and the save prompt in buttonUsar clear it. It drives the save prompts
+        /// in buttonUsar and on closing.
         /// </summary>
         private bool isChanged;
 
@@ -163,7 +164,9 @@ namespace GesFicCom
                 // Redibujar must run afterwards to repaint. An unset ListSortDirection is
                 // Ascending, so the first click on a column sorts ascending and each click flips
                 // it. string.Compare puts null before any text. The check and percentage columns
-                // have no case and only repaint.
+                // have no case and only repaint. The list shown is sorted: while searching, the
+                // search results.
+                List<Componente_Hoja> componentes = (List<Componente_Hoja>)componentesBindingSource.DataSource;
                 switch (e.ColumnIndex)
                 {
                     //ORDENAR TIPO INGREDIENTE
@@ -205,18 +208,20 @@ namespace GesFicCom
                         direction_CAS = (direction_CAS == ListSortDirection.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
                         break;
 
-                    //ORDENAR DENOMINACION FARMACOPEA
+                    //ORDENAR FAMILIA
                     case FAMILIA:
                         if (direction_FAMILIA == ListSortDirection.Ascending)
                         {
-                            componentes.Sort(delegate(Componente_Hoja x, Componente_Hoja y) { return string.Compare(x.inci, y.inci); });
+                            componentes.Sort(delegate(Componente_Hoja x, Componente_Hoja y) { return string.Compare(x.familia, y.familia); });
                         }
                         else
                         {
-                            componentes.Sort(delegate(Componente_Hoja x, Componente_Hoja y) { return string.Compare(y.inci, x.inci); });
+                            componentes.Sort(delegate(Componente_Hoja x, Componente_Hoja y) { return string.Compare(y.familia, x.familia); });
                         }
                         direction_FAMILIA = (direction_FAMILIA == ListSortDirection.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
                         break;
+
+                    //ORDENAR DENOMINACION FARMACOPEA
                     case FARMACOPEA:
                         if (direction_FARMACOPEA == ListSortDirection.Ascending)
                         {
@@ -384,6 +389,9 @@ namespace GesFicCom
             // removes to the next row, the new row after the last one, whose item it then adds
             // while the removed row is still in the grid.
             dataGridView1.CurrentCell = null;
+            // Only the checked rows are selected below, so a row selected by a click is not
+            // removed.
+            dataGridView1.ClearSelection();
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
                 // Mono keeps the new row's check cell null whatever is written to it.
@@ -505,6 +513,8 @@ namespace GesFicCom
                 {
                     buttonGuardar_Click(sender, e);
                 }
+                // Answered either way, the question is not asked again on closing.
+                isChanged = false;
             }
 
             // With no usable ingredient the form stays open and DialogResult is left unset.
@@ -583,10 +593,12 @@ namespace GesFicCom
                             dataGridView1.EndEdit();
                             dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = string.Empty;
                             dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = f.selectValue;
+                            isChanged = true;
 
                             //COMPRUEBA EL TIPO DE PELIGROSIDAD SI ES EDITADA LA CLASIFICACION CLP
                             ControlTipo(e.RowIndex, f.selectValue);
                         }
+                        f.Dispose();
                     }
                 }
 
@@ -636,6 +648,7 @@ namespace GesFicCom
                         //COMPRUEBA EL TIPO DE PELIGROSIDAD SI ES EDITADA LA CLASIFICACION CLP
                         ControlTipo(e.RowIndex, auxClp);
                     }   
+                    f.Dispose();
                 }
 
                 DataGridViewRow dataRow = dataGridView1.Rows[e.RowIndex];

@@ -143,6 +143,7 @@ namespace GesFicCom
                     // A cancelled dialog leaves the previous selection in place.
                     textBoxFile.Text = dlg.FileName;
                 }
+                dlg.Dispose();
             }
             catch (Exception ex)
             {
