@@ -290,6 +290,10 @@ namespace Tests
             Dialogos.Responder(() => Menu(principal, "Guardar"));
             Productos entrada = Registro(principal).Single(p => p.path == file);
             Assert.Equal(new[] { "Modificado", "Esencial", "UFI-0002" }, new[] { entrada.estado, entrada.tipo_mod, entrada.reip });
+
+            // A company logo whose file is gone leaves its picture empty.
+            File.Delete(Path.Combine(principal.listViewPath, "logo.png"));
+            Assert.Null(Control<PictureBox>(Abrir(principal, "Editar", file), "pictureBoxRespon").Image);
         }
 
         [Fact]
