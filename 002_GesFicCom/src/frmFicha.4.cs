@@ -302,8 +302,7 @@ namespace GesFicCom
                         else
                         {
                             // A cancelled dialog saves nothing and keeps the form open.
-                            res = false;
-                            return res;
+                            return false;
                         }
                     }
                     else
