@@ -66,7 +66,7 @@ namespace CryptSyrinix
                 }
                 finally
                 {
-                    if (sw != null) ((IDisposable)sw).Dispose();
+                    if (sw != null) sw.Dispose();
                 }
 
                 //PUBLIC KEY
@@ -84,7 +84,7 @@ namespace CryptSyrinix
                 }
                 finally
                 {
-                    if (sw != null) ((IDisposable)sw).Dispose();
+                    if (sw != null) sw.Dispose();
                 }
             }
 
@@ -94,7 +94,7 @@ namespace CryptSyrinix
                 // Stays null when the file does not exist, and callers must handle that.
                 string keyCont = null;
                 
-                if ((File.Exists(fichero)))
+                if (File.Exists(fichero))
                 {
                     using (System.IO.StreamReader sr = new System.IO.StreamReader(fichero, System.Text.Encoding.UTF8))
                     {
@@ -164,7 +164,7 @@ namespace CryptSyrinix
                 RSACryptoServiceProvider rsa= (RSACryptoServiceProvider)myCert.PublicKey.Key;
                 if (rsa != null)
                 {
-                    if ((File.Exists(filenameSource)))
+                    if (File.Exists(filenameSource))
                     {
                         byte[] cont = ReadFile(filename);
                         if (cont != null)
@@ -203,7 +203,7 @@ namespace CryptSyrinix
                 RSACryptoServiceProvider rsa = (RSACryptoServiceProvider)myCert.PrivateKey;
                 if (rsa != null)
                 {
-                    if ((File.Exists(filenameSource)))
+                    if (File.Exists(filenameSource))
                     {
                         byte[] cont = ReadFile(filename);
 
@@ -243,7 +243,7 @@ namespace CryptSyrinix
         public string EncryptFile(string filename, string xmlKeys, bool delSource)
         {
             string filenameSource = filename;
-            if ((File.Exists(xmlKeys)))
+            if (File.Exists(xmlKeys))
             {
                 RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(keySize);                                                
                 TextReader tr = new StreamReader(xmlKeys);
@@ -257,7 +257,7 @@ namespace CryptSyrinix
 
                 if (rsa != null)
                 {
-                    if ((File.Exists(filenameSource)))
+                    if (File.Exists(filenameSource))
                     {
                         byte[] cont = ReadFile(filename);
                         if (cont != null)
@@ -287,7 +287,7 @@ namespace CryptSyrinix
         public string DecryptFile(string filename, string xmlKeys, bool delSource)
         {
             string filenameSource = filename;
-            if ((File.Exists(xmlKeys)))
+            if (File.Exists(xmlKeys))
             {
                 RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(keySize);
                 TextReader tr = new StreamReader(xmlKeys);
@@ -300,7 +300,7 @@ namespace CryptSyrinix
 
                 if (rsa != null)
                 {
-                    if ((File.Exists(filenameSource)))
+                    if (File.Exists(filenameSource))
                     {
                         byte[] cont = ReadFile(filename);
 
@@ -453,7 +453,7 @@ namespace CryptSyrinix
                 // The existing file is deleted first because File.OpenWrite does not truncate.
                 // Without this, writing shorter content over a longer file would leave the old
                 // trailing bytes in place.
-                if ((File.Exists(filename)))
+                if (File.Exists(filename))
                     File.Delete(filename);
                 using (FileStream stream = File.OpenWrite(filename))
                 {
@@ -607,10 +607,10 @@ namespace CryptSyrinix
             {
                 try
                 {
-                    RSASyrinix _RSASyrinix = new RSASyrinix();
+                    RSASyrinix rsaSyrinix = new RSASyrinix();
                     // The path is built by plain concatenation, relying on BaseDirectory ending
                     // with a separator. /k writes its key files into this folder.
-                    _RSASyrinix.workPath = AppDomain.CurrentDomain.BaseDirectory.ToString() + "RSA";
+                    rsaSyrinix.workPath = AppDomain.CurrentDomain.BaseDirectory + "RSA";
 
                     if (args.Length < 1)
                     {
@@ -629,13 +629,13 @@ namespace CryptSyrinix
                                     Error("Falta el parámetro 'claveName'");
                                     break;
                                 }
-                                FileInfo _FileInfo = new FileInfo(args[1]);
+                                FileInfo infoFichero = new FileInfo(args[1]);
 
-                                if (_FileInfo.Exists)
+                                if (infoFichero.Exists)
                                 {
-                                    Console.WriteLine("Directorio: {0}", _FileInfo.DirectoryName);
-                                    Console.WriteLine("Fichero: {0}", _FileInfo.Name);
-                                    Console.WriteLine("Extensión: {0}", _FileInfo.Extension);
+                                    Console.WriteLine("Directorio: {0}", infoFichero.DirectoryName);
+                                    Console.WriteLine("Fichero: {0}", infoFichero.Name);
+                                    Console.WriteLine("Extensión: {0}", infoFichero.Extension);
                                 }
                                 break;
                             }
@@ -649,9 +649,9 @@ namespace CryptSyrinix
 
                                 // The .key file holds both halves of the key pair and the .pub
                                 // file holds only the public half, as the help text states.
-                                _RSASyrinix.fileKey_private = System.IO.Path.Combine(_RSASyrinix.workPath, args[1] + ".key");
-                                _RSASyrinix.fileKey_public = System.IO.Path.Combine(_RSASyrinix.workPath, args[1] + ".pub");
-                                _RSASyrinix.setKeysXML(_RSASyrinix.fileKey_private, _RSASyrinix.fileKey_public);
+                                rsaSyrinix.fileKey_private = System.IO.Path.Combine(rsaSyrinix.workPath, args[1] + ".key");
+                                rsaSyrinix.fileKey_public = System.IO.Path.Combine(rsaSyrinix.workPath, args[1] + ".pub");
+                                rsaSyrinix.setKeysXML(rsaSyrinix.fileKey_private, rsaSyrinix.fileKey_public);
 
                                 Console.WriteLine("Ficheros de claves creados satisfactoriamente.");
                                 break;
@@ -674,8 +674,8 @@ namespace CryptSyrinix
                                     // /e loads a certificate file, not the XML key files created
                                     // by /k. The source file is always deleted after a successful
                                     // encryption.
-                                    X509Certificate2 _RSA2 = new X509Certificate2(args[2]);
-                                    string fichero = _RSASyrinix.EncryptFile(args[1], _RSA2, true);
+                                    X509Certificate2 certificado = new X509Certificate2(args[2]);
+                                    string fichero = rsaSyrinix.EncryptFile(args[1], certificado, true);
                                     if (fichero != null)
                                         Console.WriteLine("Fichero {0} encriptado satisfactoriamente. {1}", args[1], fichero);
                                     else
@@ -707,8 +707,8 @@ namespace CryptSyrinix
                                         // The password unlocks the private key inside the
                                         // certificate file, and DecryptFile needs that key. The
                                         // .enc source is deleted after success.
-                                        X509Certificate2 _RSA2 = new X509Certificate2(args[2], args[3]);
-                                        string fichero = _RSASyrinix.DecryptFile(args[1], _RSA2, true);
+                                        X509Certificate2 certificado = new X509Certificate2(args[2], args[3]);
+                                        string fichero = rsaSyrinix.DecryptFile(args[1], certificado, true);
 
                                         if (fichero != null)
                                             Console.WriteLine("Fichero {0} desencriptado satisfactoriamente. {1}", args[1], fichero);
