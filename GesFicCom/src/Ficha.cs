@@ -176,15 +176,15 @@ namespace GesFicCom
             {
                 //Datos
                 var trataDatos = new XElement("DATOS");
-                foreach (Dato_Ficha ficha in datos)
+                foreach (Dato_Ficha dato in datos)
                 {
                     // Without withoutForm, a null descripcion or valor throws here, which is
                     // caught and reported as a save error; withoutForm is tested first.
-                    if (withoutForm || (ficha.descripcion.Trim() != string.Empty && ficha.etiquetacarga != null && ficha.etiquetacarga != string.Empty && ficha.valor.Trim() != string.Empty))
+                    if (withoutForm || (dato.descripcion.Trim() != string.Empty && dato.etiquetacarga != null && dato.etiquetacarga != string.Empty && dato.valor.Trim() != string.Empty))
                     {
                         // These two labels hold dates; a date that cannot be parsed throws and
                         // aborts the whole save.
-                        if (ficha.etiquetacarga.Equals("..FECR:") || ficha.etiquetacarga.Equals("..FACU:"))
+                        if (dato.etiquetacarga.Equals(frmFicha.FECR_FICHAS) || dato.etiquetacarga.Equals(frmFicha.FACU_FICHAS))
                         {
 
                             DateTimeFormatInfo dateTimeInfo = new DateTimeFormatInfo();
@@ -192,21 +192,21 @@ namespace GesFicCom
                             dateTimeInfo.DateSeparator = @"/";
                             // These values, and an empty one, are an empty masked date box; the
                             // field is then left out of the file.
-                            if (ficha.valor != null && ficha.valor.Trim() != string.Empty && ficha.valor != "  /  /" && ficha.valor != "  .  ." && ficha.valor != "/  /")
+                            if (dato.valor != null && dato.valor.Trim() != string.Empty && dato.valor != "  /  /" && dato.valor != "  .  ." && dato.valor != "/  /")
                             {
-                                DateTime dtValue = System.Convert.ToDateTime(ficha.valor, dateTimeInfo);
-                                string d_valor = (dtValue).ToString("dd/MM/yyyy", CultureInfo.CreateSpecificCulture("es-ES"));
-                                trataDatos.Add(new XElement("CAMPO", new XAttribute("ETICARGA", ficha.etiquetacarga != null ? ficha.etiquetacarga.Trim() : string.Empty),
-                                                                        new XAttribute("LOGO", ficha.logofile != null ? ficha.logofile.Replace((pathLogo + Path.DirectorySeparatorChar), string.Empty).Trim() : string.Empty),
-                                                                        ficha.valor != null ? d_valor : string.Empty));
+                                DateTime dtValue = System.Convert.ToDateTime(dato.valor, dateTimeInfo);
+                                string d_valor = dtValue.ToString("dd/MM/yyyy", CultureInfo.CreateSpecificCulture("es-ES"));
+                                trataDatos.Add(new XElement("CAMPO", new XAttribute("ETICARGA", dato.etiquetacarga != null ? dato.etiquetacarga.Trim() : string.Empty),
+                                                                        new XAttribute("LOGO", dato.logofile != null ? dato.logofile.Replace((pathLogo + Path.DirectorySeparatorChar), string.Empty).Trim() : string.Empty),
+                                                                        dato.valor != null ? d_valor : string.Empty));
                             }
 
                         }
                         else
                         {
                             // Line breaks are normalised to a single newline before writing.
-                            string valor = ficha.valor != null ? ficha.valor.Trim().Replace("\r\n", "\n") : string.Empty;
-                            if (ficha.etiquetacarga.Equals("..PEHA:"))
+                            string valor = dato.valor != null ? dato.valor.Trim().Replace("\r\n", "\n") : string.Empty;
+                            if (dato.etiquetacarga.Equals(frmFicha.PEHA_FICHAS))
                             {
                                 // Angle brackets are stripped from this field's value before
                                 // saving.
@@ -214,8 +214,8 @@ namespace GesFicCom
                                 valor = valor.Replace(">", "");
                             }
 
-                            trataDatos.Add(new XElement("CAMPO", new XAttribute("ETICARGA", ficha.etiquetacarga != null ? ficha.etiquetacarga.Trim() : string.Empty),
-                                                                        new XAttribute("LOGO", ficha.logofile != null ? ficha.logofile.Replace((pathLogo + Path.DirectorySeparatorChar), string.Empty).Trim() : string.Empty),
+                            trataDatos.Add(new XElement("CAMPO", new XAttribute("ETICARGA", dato.etiquetacarga != null ? dato.etiquetacarga.Trim() : string.Empty),
+                                                                        new XAttribute("LOGO", dato.logofile != null ? dato.logofile.Replace((pathLogo + Path.DirectorySeparatorChar), string.Empty).Trim() : string.Empty),
                                                                         valor));
                         }
                     }
@@ -262,7 +262,7 @@ namespace GesFicCom
                 {
                     // Sorts descending by number, so "10%" comes before "9%". The sort runs once
                     // if any entry has a fixed percentage.
-                    if (item.porcentajefijo != null && item.porcentajefijo.ToString().Trim() != string.Empty)
+                    if (item.porcentajefijo != null && item.porcentajefijo.Trim() != string.Empty)
                     {
                         sustancias.Sort(delegate(Sustancia x, Sustancia y)
                         {
@@ -276,7 +276,7 @@ namespace GesFicCom
                 // set. A null porcentaje throws here.
                 foreach (var item in sustancias)
                 {
-                    if (item.porcentaje.ToString().Trim() != string.Empty)
+                    if (item.porcentaje.Trim() != string.Empty)
                     {
                         sustancias.Sort(delegate(Sustancia x, Sustancia y)
                         {
@@ -289,24 +289,24 @@ namespace GesFicCom
 
                 //Composición
                 var trataComponentes = new XElement("COMPONENTES");
-                foreach (Sustancia ficha in sustancias)
+                foreach (Sustancia sustancia in sustancias)
                 {
-                    if (ficha.porcentajefijo != null)
+                    if (sustancia.porcentajefijo != null)
                     {
                         // Angle brackets are removed before saving; the text is otherwise written
                         // as is.
-                        ficha.porcentajefijo = ficha.porcentajefijo.Replace("<", "");
-                        ficha.porcentajefijo = ficha.porcentajefijo.Replace(">", "");
+                        sustancia.porcentajefijo = sustancia.porcentajefijo.Replace("<", "");
+                        sustancia.porcentajefijo = sustancia.porcentajefijo.Replace(">", "");
                     }
 
-                    trataComponentes.Add(new XElement("COMPONENTE", new XAttribute("COMMENTS", ficha.comments != null ? ficha.comments.Trim() : string.Empty),
-                                                                    new XAttribute("TIPO", ficha.tipo != null ? ficha.tipo.Trim() : string.Empty),
-                                                                    new XAttribute("NCAS", ficha.ncas != null ? ficha.ncas.Trim() : string.Empty),
-                                                                    new XAttribute("QUIMICA", ficha.quimica != null ? Remplazar(ficha.quimica.Trim()) : string.Empty),
-                                                                    new XAttribute("INFO", ficha.infoadicional != null ? ficha.infoadicional.Trim() : string.Empty),
-                                                                    new XAttribute("CLP", ficha.clp != null ? Remplazar(ficha.clp) : string.Empty),
-                                                                    new XAttribute("PORCENTAJE", ficha.porcentaje != null ? ficha.porcentaje : string.Empty),
-                                                                    new XAttribute("PORCENTAJEFIJO", ficha.porcentajefijo != null ? ficha.porcentajefijo.Trim() : string.Empty)
+                    trataComponentes.Add(new XElement("COMPONENTE", new XAttribute("COMMENTS", sustancia.comments != null ? sustancia.comments.Trim() : string.Empty),
+                                                                    new XAttribute("TIPO", sustancia.tipo != null ? sustancia.tipo.Trim() : string.Empty),
+                                                                    new XAttribute("NCAS", sustancia.ncas != null ? sustancia.ncas.Trim() : string.Empty),
+                                                                    new XAttribute("QUIMICA", sustancia.quimica != null ? Remplazar(sustancia.quimica.Trim()) : string.Empty),
+                                                                    new XAttribute("INFO", sustancia.infoadicional != null ? sustancia.infoadicional.Trim() : string.Empty),
+                                                                    new XAttribute("CLP", sustancia.clp != null ? Remplazar(sustancia.clp) : string.Empty),
+                                                                    new XAttribute("PORCENTAJE", sustancia.porcentaje != null ? sustancia.porcentaje : string.Empty),
+                                                                    new XAttribute("PORCENTAJEFIJO", sustancia.porcentajefijo != null ? sustancia.porcentajefijo.Trim() : string.Empty)
                                                                     ));
                 }
 

@@ -45,42 +45,42 @@ namespace GesFicCom
             InitializeComponent();
             this.accion = ACTIONS.AÑADIR;
 
-            this.dataGridView1.Columns[0].DataPropertyName = "selected";   
-            this.dataGridView1.Columns[1].HeaderText = "Tipo Ingrediente";
-            this.dataGridView1.Columns[1].ToolTipText = "Tipo Ingrediente";
-            this.dataGridView1.Columns[1].DataPropertyName = "tipo";            
-            this.dataGridView1.Columns[3].HeaderText = "Denominación";
-            this.dataGridView1.Columns[3].ToolTipText = "Denominación";            
-            this.dataGridView1.Columns[3].DataPropertyName = "quimica";
-            this.dataGridView1.Columns[4].HeaderText = "INCI / Denominación Farmacopea";
-            this.dataGridView1.Columns[4].ToolTipText = "INCI / Denominación Farmacopea";
-            this.dataGridView1.Columns[4].DataPropertyName = "inci";
-            this.dataGridView1.Columns[2].HeaderText = "CAS / EC";
-            this.dataGridView1.Columns[2].ToolTipText = "CAS / EC";
-            this.dataGridView1.Columns[2].DataPropertyName = "ncas";
-            this.dataGridView1.Columns[5].HeaderText = "Familia Química Toxicológica";
-            this.dataGridView1.Columns[5].ToolTipText = "Familia Química Toxicológica";
-            this.dataGridView1.Columns[5].DataPropertyName = "familia";
-            this.dataGridView1.Columns[7].HeaderText = "Información Adicional";
-            this.dataGridView1.Columns[7].ToolTipText = "Información Adicional";
-            this.dataGridView1.Columns[7].DataPropertyName = "infoadicional";            
-            this.dataGridView1.Columns[6].HeaderText = "Clasificación CLP";
-            this.dataGridView1.Columns[6].ToolTipText = "Clasificacion CLP";
-            this.dataGridView1.Columns[6].DataPropertyName = "clp";                        
-            this.dataGridView1.Columns[8].HeaderText = "% Propio";
-            this.dataGridView1.Columns[8].ToolTipText = "% Propio";
-            this.dataGridView1.Columns[8].DataPropertyName = "porcentajefijo";            
-            this.dataGridView1.Columns[9].HeaderText = "Porcentaje";
-            this.dataGridView1.Columns[9].ToolTipText = "Porcentaje";
-            this.dataGridView1.Columns[9].DataPropertyName = "porcentaje";            
+            this.dataGridView1.Columns[SELECTED].DataPropertyName = "selected";   
+            this.dataGridView1.Columns[TIPO].HeaderText = "Tipo Ingrediente";
+            this.dataGridView1.Columns[TIPO].ToolTipText = "Tipo Ingrediente";
+            this.dataGridView1.Columns[TIPO].DataPropertyName = "tipo";            
+            this.dataGridView1.Columns[NOMBRE].HeaderText = "Denominación";
+            this.dataGridView1.Columns[NOMBRE].ToolTipText = "Denominación";            
+            this.dataGridView1.Columns[NOMBRE].DataPropertyName = "quimica";
+            this.dataGridView1.Columns[FARMACOPEA].HeaderText = "INCI / Denominación Farmacopea";
+            this.dataGridView1.Columns[FARMACOPEA].ToolTipText = "INCI / Denominación Farmacopea";
+            this.dataGridView1.Columns[FARMACOPEA].DataPropertyName = "inci";
+            this.dataGridView1.Columns[CAS].HeaderText = "CAS / EC";
+            this.dataGridView1.Columns[CAS].ToolTipText = "CAS / EC";
+            this.dataGridView1.Columns[CAS].DataPropertyName = "ncas";
+            this.dataGridView1.Columns[FAMILIA].HeaderText = "Familia Química Toxicológica";
+            this.dataGridView1.Columns[FAMILIA].ToolTipText = "Familia Química Toxicológica";
+            this.dataGridView1.Columns[FAMILIA].DataPropertyName = "familia";
+            this.dataGridView1.Columns[INFORMACION_ADICIONAL].HeaderText = "Información Adicional";
+            this.dataGridView1.Columns[INFORMACION_ADICIONAL].ToolTipText = "Información Adicional";
+            this.dataGridView1.Columns[INFORMACION_ADICIONAL].DataPropertyName = "infoadicional";            
+            this.dataGridView1.Columns[CLP].HeaderText = "Clasificación CLP";
+            this.dataGridView1.Columns[CLP].ToolTipText = "Clasificacion CLP";
+            this.dataGridView1.Columns[CLP].DataPropertyName = "clp";                        
+            this.dataGridView1.Columns[PORCENTAJE].HeaderText = "% Propio";
+            this.dataGridView1.Columns[PORCENTAJE].ToolTipText = "% Propio";
+            this.dataGridView1.Columns[PORCENTAJE].DataPropertyName = "porcentajefijo";            
+            this.dataGridView1.Columns[PORCENTAJE_RANGO].HeaderText = "Porcentaje";
+            this.dataGridView1.Columns[PORCENTAJE_RANGO].ToolTipText = "Porcentaje";
+            this.dataGridView1.Columns[PORCENTAJE_RANGO].DataPropertyName = "porcentaje";            
             
-            this.dataGridViewAdjuntos.Columns[0].DataPropertyName = "selected";
-            this.dataGridViewAdjuntos.Columns[1].HeaderText = "Tipo de Adjunto";
-            this.dataGridViewAdjuntos.Columns[1].ToolTipText = "Tipo de Adjunto";
-            this.dataGridViewAdjuntos.Columns[1].DataPropertyName = "tipo";
-            this.dataGridViewAdjuntos.Columns[2].HeaderText = "Ruta de Acceso";
-            this.dataGridViewAdjuntos.Columns[2].ToolTipText = "Ruta de Acceso";
-            this.dataGridViewAdjuntos.Columns[2].DataPropertyName = "path";
+            this.dataGridViewAdjuntos.Columns[SELECTED].DataPropertyName = "selected";
+            this.dataGridViewAdjuntos.Columns[TYPEADJUNTO].HeaderText = "Tipo de Adjunto";
+            this.dataGridViewAdjuntos.Columns[TYPEADJUNTO].ToolTipText = "Tipo de Adjunto";
+            this.dataGridViewAdjuntos.Columns[TYPEADJUNTO].DataPropertyName = "tipo";
+            this.dataGridViewAdjuntos.Columns[PATHADJUNTO].HeaderText = "Ruta de Acceso";
+            this.dataGridViewAdjuntos.Columns[PATHADJUNTO].ToolTipText = "Ruta de Acceso";
+            this.dataGridViewAdjuntos.Columns[PATHADJUNTO].DataPropertyName = "path";
             this.dataGridViewAdjuntos.CellEnter += FilaNueva.Entrar;
 
             cargarToolTips();
@@ -92,14 +92,14 @@ namespace GesFicCom
             // The designer-made column 9 is replaced at load with one built from
             // TTOXPORCENFICH.xml, so its header, tooltip and binding must be set again here; the
             // copies in the constructor apply only to the column that is thrown away.
-            this.dataGridView1.Columns.RemoveAt(9);
+            this.dataGridView1.Columns.RemoveAt(PORCENTAJE_RANGO);
             // The new column is appended at the end, so it lands at index 9 only while the grid
             // has exactly nine columns after the RemoveAt; adding or removing a designer column
             // shifts every index used below and in the sort handler.
             this.dataGridView1.Columns.Add(cargarPorcentajes("TTOXPORCENFICH.xml"));
-            this.dataGridView1.Columns[9].HeaderText = "Porcentaje";
-            this.dataGridView1.Columns[9].ToolTipText = "Porcentaje";
-            this.dataGridView1.Columns[9].DataPropertyName = "porcentaje";
+            this.dataGridView1.Columns[PORCENTAJE_RANGO].HeaderText = "Porcentaje";
+            this.dataGridView1.Columns[PORCENTAJE_RANGO].ToolTipText = "Porcentaje";
+            this.dataGridView1.Columns[PORCENTAJE_RANGO].DataPropertyName = "porcentaje";
             
             // Loading the data sets isChange to true for every action except BORRAR, so it is
             // reset afterwards; the form then opens as unchanged and only later edits by the user
@@ -172,10 +172,6 @@ namespace GesFicCom
                     {
                         dato.valor = String.Empty;
                     }
-                    else
-                    {
-                        dato.valor = dato.valor;
-                    }
 
                     // Each case shows the value in its control, sets the fixed description and
                     // copies the control's TabIndex into orden, so the data keeps the same order
@@ -183,7 +179,7 @@ namespace GesFicCom
                     switch (dato.etiquetacarga)
                     {
                         case REVI_FICHAS:
-                            this.checkBoxRevision.Checked = dato.valor == "1" ? true : false;
+                            this.checkBoxRevision.Checked = dato.valor == "1";
                             dato.descripcion = DES_REVI_FICHAS;
                             dato.orden = this.checkBoxRevision.TabIndex;
                             continue;
@@ -475,7 +471,7 @@ namespace GesFicCom
         {
             // Help texts are looked up in a Help folder next to the executable, one file per
             // field.
-            string path = AppDomain.CurrentDomain.BaseDirectory.ToString() + "Help";
+            string path = AppDomain.CurrentDomain.BaseDirectory + "Help";
             
             toolTip1.SetToolTip(this.lblNombre, obtenerToolTips(path + "\\Nombre.txt"));
             toolTip1.SetToolTip(this.label1, obtenerToolTips(path + "\\N Ref.txt"));
@@ -559,8 +555,8 @@ namespace GesFicCom
                 // The percentage columns are set read-only on paint rather than at load because
                 // column 9 is rebuilt in the Load handler; doing it here covers the replacement
                 // column.
-                this.dataGridView1.Columns[8].ReadOnly = true;
-                this.dataGridView1.Columns[9].ReadOnly = true;                
+                this.dataGridView1.Columns[PORCENTAJE].ReadOnly = true;
+                this.dataGridView1.Columns[PORCENTAJE_RANGO].ReadOnly = true;                
             }
         }
 
@@ -571,7 +567,7 @@ namespace GesFicCom
             // the first click on a column sorts ascending and the next descending. Columns 0, the
             // selection box, are not sorted.
             switch(e.ColumnIndex){
-                case 1:
+                case TIPO:
                     if (direction_TIPO == ListSortDirection.Ascending)
                     {
                         ficha.sustancias.Sort(delegate(Sustancia x, Sustancia y) { return String.Compare(x.tipo, y.tipo); }); 
@@ -582,7 +578,7 @@ namespace GesFicCom
                     }
                     direction_TIPO = direction_TIPO == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
                     break;
-                case 3:
+                case NOMBRE:
                     if (direction_NOMBRE == ListSortDirection.Ascending)
                     {
                         ficha.sustancias.Sort(delegate(Sustancia x, Sustancia y) { return String.Compare(x.quimica, y.quimica); }); 
@@ -593,7 +589,7 @@ namespace GesFicCom
                     }
                     direction_NOMBRE = direction_NOMBRE == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
                     break;
-                case 2:
+                case CAS:
                     if (direction_CAS == ListSortDirection.Ascending)
                     {
                         ficha.sustancias.Sort(delegate(Sustancia x, Sustancia y) { return String.Compare(x.ncas, y.ncas); }); 
@@ -604,7 +600,7 @@ namespace GesFicCom
                     }
                     direction_CAS = direction_CAS == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
                     break;
-                case 5:
+                case FAMILIA:
                     if (direction_FAMILIA == ListSortDirection.Ascending)
                     {
                         ficha.sustancias.Sort(delegate(Sustancia x, Sustancia y) { return String.Compare(x.familia, y.familia); }); 
@@ -615,7 +611,7 @@ namespace GesFicCom
                     }
                     direction_FAMILIA = direction_FAMILIA == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
                     break;
-                case 4:
+                case FARMACOPEA:
                     if (direction_FARMACOPEA == ListSortDirection.Ascending)
                     {
                         ficha.sustancias.Sort(delegate(Sustancia x, Sustancia y) { return String.Compare(x.farmacopea, y.farmacopea); }); 
@@ -626,7 +622,7 @@ namespace GesFicCom
                     }
                     direction_FARMACOPEA = direction_FARMACOPEA == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
                     break;
-                case 7:
+                case INFORMACION_ADICIONAL:
                     if (direction_INFORMACION_ADICIONAL == ListSortDirection.Ascending)
                     {
                         ficha.sustancias.Sort(delegate(Sustancia x, Sustancia y) { return String.Compare(x.infoadicional, y.infoadicional); });
@@ -637,7 +633,7 @@ namespace GesFicCom
                     }
                     direction_INFORMACION_ADICIONAL = direction_INFORMACION_ADICIONAL == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
                     break;
-                case 6:
+                case CLP:
                     if (direction_CLP == ListSortDirection.Ascending)
                     {
                         ficha.sustancias.Sort(delegate(Sustancia x, Sustancia y) { return String.Compare(x.clp, y.clp); }); 
@@ -648,7 +644,7 @@ namespace GesFicCom
                     }
                     direction_CLP = direction_CLP == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
                     break;
-                case 8:
+                case PORCENTAJE:
                     if (direction_PORCENTAJE == ListSortDirection.Ascending)
                     {
                         // Percentages are compared as text, so the order is by characters, not by
@@ -661,7 +657,7 @@ namespace GesFicCom
                     }
                     direction_PORCENTAJE = direction_PORCENTAJE == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
                     break;
-                case 9:
+                case PORCENTAJE_RANGO:
                     if (direction_PORCENTAJE_RANGO == ListSortDirection.Ascending)
                     {
                         // List.Sort is not stable, so rows with equal keys may change places on

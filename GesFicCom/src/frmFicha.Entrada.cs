@@ -17,19 +17,19 @@ namespace GesFicCom
         {
             // EditedFormattedValue is read rather than Value because Value does not yet hold the
             // keystrokes of an open edit.
-            if (dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[8].EditedFormattedValue.ToString().Contains("<"))
+            if (dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[PORCENTAJE].EditedFormattedValue.ToString().Contains("<"))
             {
                 MessageBox.Show("Valor no válido. Ponga usted un valor o rango", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // Writes the cleaned text back as the cell value; every "<" in the cell is
                 // removed, not only the one just typed.
-                dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[8].Value = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[8].EditedFormattedValue.ToString().Replace("<", "");
+                dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[PORCENTAJE].Value = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[PORCENTAJE].EditedFormattedValue.ToString().Replace("<", "");
             }
             // Tested separately from "<" so a value holding both brackets shows the warning twice
             // and loses both.
-            if (dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[8].EditedFormattedValue.ToString().Contains(">"))
+            if (dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[PORCENTAJE].EditedFormattedValue.ToString().Contains(">"))
             {
                 MessageBox.Show("Valor no válido. Ponga usted un valor o rango", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[8].Value = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[8].EditedFormattedValue.ToString().Replace(">", "");
+                dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[PORCENTAJE].Value = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[PORCENTAJE].EditedFormattedValue.ToString().Replace(">", "");
             }
         }
 
@@ -88,12 +88,12 @@ namespace GesFicCom
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Percentages are recalculated when a cell in column 8 or 9 is clicked.
-            if (dataGridView1.CurrentCell.ColumnIndex == 9 || dataGridView1.CurrentCell.ColumnIndex == 8)
+            if (dataGridView1.CurrentCell.ColumnIndex == PORCENTAJE_RANGO || dataGridView1.CurrentCell.ColumnIndex == PORCENTAJE)
             {
                 Tratar_Porcentajes();
             }
         }
-        private static bool at(Dato_Ficha df)
+        private static bool esNsit(Dato_Ficha df)
         {
             return df.etiquetacarga == NSIT_FICHAS;
         }

@@ -69,10 +69,9 @@ namespace GesFicCom
                 switch (e.ColumnIndex)
                 {
                     case (int)COLUMN_INDEX.Seleccion:
-                        DataGridViewCheckBoxCell Cb = new DataGridViewCheckBoxCell();
                         // The cell is read from CurrentRow rather than e.RowIndex, which relies on
                         // the click having already made the clicked row current.
-                        Cb = (DataGridViewCheckBoxCell)dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[(int)COLUMN_INDEX.Seleccion];
+                        DataGridViewCheckBoxCell Cb = (DataGridViewCheckBoxCell)dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[(int)COLUMN_INDEX.Seleccion];
                         // A new row's checkbox has no value yet and is treated as unchecked, so
                         // the first click checks it.
                         if (Cb.Value == null)
@@ -115,8 +114,7 @@ namespace GesFicCom
                     // This uses COLUMN_INDEX.Seleccion from the components grid, so the
                     // attachments grid must place its checkbox at that same index.
                     case (int)COLUMN_INDEX.Seleccion:
-                        DataGridViewCheckBoxCell Cb = new DataGridViewCheckBoxCell();
-                        Cb = (DataGridViewCheckBoxCell)dataGridViewAdjuntos.Rows[dataGridViewAdjuntos.CurrentRow.Index].Cells[(int)COLUMN_INDEX.Seleccion];
+                        DataGridViewCheckBoxCell Cb = (DataGridViewCheckBoxCell)dataGridViewAdjuntos.Rows[dataGridViewAdjuntos.CurrentRow.Index].Cells[(int)COLUMN_INDEX.Seleccion];
                         if (Cb.Value == null)
                         {
                             Cb.Value = false;
@@ -630,7 +628,7 @@ namespace GesFicCom
         private void buttonEliminar_Click(object sender, EventArgs e)
         {
             bool found = false;
-            DataGridViewCheckBoxCell Cb = new DataGridViewCheckBoxCell();
+            DataGridViewCheckBoxCell Cb;
             // Only the checked rows are marked as selected, so the removal below covers them and
             // no row the user selected directly.
             dataGridView1.ClearSelection();

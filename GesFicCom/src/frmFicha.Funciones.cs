@@ -38,14 +38,14 @@ namespace GesFicCom
         private void dataGridViewAdjuntos_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             // drawing for the DataGridViewButtonCell
-            if (e.ColumnIndex == 3 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)COLUMN_INDEX_ADJUNTOS.Examinar && e.RowIndex >= 0)
             {
                 // set the default paint style position and clip bounderies
                 e.Paint(e.CellBounds, DataGridViewPaintParts.All);
 
                 // The cast is to DataGridViewButtonCell, so column 3 must stay a button column.
                 DataGridViewButtonCell buttonCell =
-                (dataGridViewAdjuntos.Rows[e.RowIndex].Cells[3] as DataGridViewButtonCell);
+                (dataGridViewAdjuntos.Rows[e.RowIndex].Cells[(int)COLUMN_INDEX_ADJUNTOS.Examinar] as DataGridViewButtonCell);
 
                 // show tooltip on the button in each cell
                 buttonCell.ToolTipText = "Seleccionar Adjunto";
@@ -71,7 +71,7 @@ namespace GesFicCom
             {
                 // Moves the current cell to column 1 of the last row, the row where a new
                 // attachment is entered.
-                dataGridViewAdjuntos.CurrentCell = dataGridViewAdjuntos.Rows[dataGridViewAdjuntos.Rows.Count - 1].Cells[1];
+                dataGridViewAdjuntos.CurrentCell = dataGridViewAdjuntos.Rows[dataGridViewAdjuntos.Rows.Count - 1].Cells[TYPEADJUNTO];
             }
             catch (Exception ex)
             {
@@ -96,12 +96,12 @@ namespace GesFicCom
             // Only the ticked rows are selected below, so a row selected by a click is not
             // removed.
             dataGridViewAdjuntos.ClearSelection();
-            DataGridViewCheckBoxCell checkBoxCell = new DataGridViewCheckBoxCell();
+            DataGridViewCheckBoxCell checkBoxCell;
             foreach (DataGridViewRow Row in dataGridViewAdjuntos.Rows)
             {
                 // Mono keeps the new row's check cell null whatever is written to it.
                 if (Row.IsNewRow) continue;
-                checkBoxCell = (DataGridViewCheckBoxCell)Row.Cells[0];
+                checkBoxCell = (DataGridViewCheckBoxCell)Row.Cells[SELECTED];
                 // An unticked checkbox can have a null Value. It is set to false so that
                 // ToString() below cannot throw.
                 if (checkBoxCell.Value == null)
@@ -142,13 +142,13 @@ namespace GesFicCom
         {
             // Colours each row of the grid by the state of its column 0 checkbox: MistyRose when
             // checked, White otherwise. A null value is first written back as false.
-            DataGridViewCheckBoxCell checkBoxCell = new DataGridViewCheckBoxCell();
+            DataGridViewCheckBoxCell checkBoxCell;
 
             foreach (DataGridViewRow Row in dtg.Rows)
             {
                 // Mono keeps the new row's check cell null whatever is written to it.
                 if (Row.IsNewRow) continue;
-                checkBoxCell = (DataGridViewCheckBoxCell)Row.Cells[0];
+                checkBoxCell = (DataGridViewCheckBoxCell)Row.Cells[SELECTED];
                 if (checkBoxCell.Value == null)
                 {
                     checkBoxCell.Value = false;
@@ -281,7 +281,7 @@ namespace GesFicCom
         public bool GuardarValid(string workPath, string printPath, string file)
         {
             bool res = true;
-            string pathpath = string.Empty;
+            string rutaFichero = string.Empty;
 
             try
             {
@@ -297,7 +297,7 @@ namespace GesFicCom
                         saveFileDialog.Filter = "Archivos de texto (*.xml)|*.xml|Todos los archivos (*.*)|*.*";
                         if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
                         {
-                            pathpath = saveFileDialog.FileName;
+                            rutaFichero = saveFileDialog.FileName;
                         }
                         else
                         {
@@ -307,20 +307,20 @@ namespace GesFicCom
                     }
                     else
                     {
-                        pathpath = this.Text;
+                        rutaFichero = this.Text;
                     }
 
-                    Guardar(pathpath, false);
+                    Guardar(rutaFichero, false);
 
                     // Registro de Avisos
                     if (!accion.Equals(ACTIONS.MODIFICAR_PAPEL))
                     {
-                        GuardarRegistro(ACTIONS.AÑADIR, printPath, pathpath, false);
+                        GuardarRegistro(ACTIONS.AÑADIR, printPath, rutaFichero, false);
                     }
                     else
                     {
                         accion = ACTIONS.MODIFICAR;
-                        GuardarRegistro(accion, printPath, pathpath, false);
+                        GuardarRegistro(accion, printPath, rutaFichero, false);
                     }
                 }
                 // Modificar Ficha
@@ -334,15 +334,15 @@ namespace GesFicCom
                         Directory.CreateDirectory(dirinfo.FullName);
                     }
 
-                    FileInfo r = new FileInfo(file);
+                    FileInfo infoFichero = new FileInfo(file);
                     // If the file does not exist, nothing is archived, saved or registered, and
                     // the form stays open with its edits.
-                    if (r.Exists)
+                    if (infoFichero.Exists)
                     {
                         // The old file is copied before Guardar overwrites it, so the archived
                         // copy is the previous version. A copy already in Bajas with the same name
                         // is overwritten.
-                        File.Copy(file, dirinfo.FullName + @"\" + r.Name, true);
+                        File.Copy(file, dirinfo.FullName + @"\" + infoFichero.Name, true);
                         Guardar(file, false);
                         GuardarRegistro(accion, printPath, file, false);
                     }
@@ -482,17 +482,17 @@ namespace GesFicCom
                 // Each row's colour is reset before it is checked, so rows fixed since the last
                 // check lose their highlight.
                 Row.DefaultCellStyle.BackColor = Color.White;
-                if (Row.Cells[1].Value != null && Row.Cells[1].Value.ToString().Trim() != string.Empty)
+                if (Row.Cells[TIPO].Value != null && Row.Cells[TIPO].Value.ToString().Trim() != string.Empty)
                 {
                     // Every ingredient type other than the 24-hour phone one needs a value in
                     // column 8 or column 9.
-                    if (Row.Cells[1].Value.ToString().Trim() != "SU3-Telf. 24h")
+                    if (Row.Cells[TIPO].Value.ToString().Trim() != "SU3-Telf. 24h")
                     {
                         // When column 8 is null, only column 9 is tested. A null in column 9
                         // counts as empty.
-                        if (Row.Cells[8].Value != null)
+                        if (Row.Cells[PORCENTAJE].Value != null)
                         {
-                            if (Row.Cells[8].Value.Equals(string.Empty) && Convert.ToString(Row.Cells[9].Value).Equals(string.Empty))
+                            if (Row.Cells[PORCENTAJE].Value.Equals(string.Empty) && Convert.ToString(Row.Cells[PORCENTAJE_RANGO].Value).Equals(string.Empty))
                             {
                                 Row.DefaultCellStyle.BackColor = Color.IndianRed;
                                 valor = false;
@@ -500,7 +500,7 @@ namespace GesFicCom
                         }
                         else
                         {
-                            if (Convert.ToString(Row.Cells[9].Value).Equals(string.Empty))
+                            if (Convert.ToString(Row.Cells[PORCENTAJE_RANGO].Value).Equals(string.Empty))
                             {
                                 Row.DefaultCellStyle.BackColor = Color.IndianRed;
                                 valor = false;
@@ -513,14 +513,14 @@ namespace GesFicCom
                         // do not set res or valor, so they never block the save by themselves.
                         // Which message appears depends on whether the end-user type is exactly
                         // "Industrial", after removing line breaks.
-                        if (Row.Cells[1].Value.ToString().Trim() == "SU3-Telf. 24h" && !textBoxTipoUsuarioFinal.Text.Replace("\r\n", "").Trim().Equals("Industrial"))
+                        if (Row.Cells[TIPO].Value.ToString().Trim() == "SU3-Telf. 24h" && !textBoxTipoUsuarioFinal.Text.Replace("\r\n", "").Trim().Equals("Industrial"))
                         {
                             MessageBox.Show("El teléfono de 24 horas sólo es válido si la mezcla es para uso exclusivo industrial.\n\nDebe contactar con el INTFC para poder utilizar este procedimiento de notificación con teléfono de 24 horas.", "Validación de datos", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             Row.DefaultCellStyle.BackColor = Color.IndianRed;
                         }
                         else
                         {
-                            if (Row.Cells[1].Value.ToString().Trim() == "SU3-Telf. 24h")
+                            if (Row.Cells[TIPO].Value.ToString().Trim() == "SU3-Telf. 24h")
                             {
                                 MessageBox.Show("Debe contactar con el INTFC para poder utilizar este procedimiento de notificación con teléfono de 24 horas.", "Validación de datos", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 Row.DefaultCellStyle.BackColor = Color.IndianRed;
@@ -533,7 +533,7 @@ namespace GesFicCom
                     // Si estoy modificando (Mensaje modificación)
                     if (!accion.Equals(ACTIONS.MODIFICAR_NO_ESENCIAL))
                     {
-                        MessageBox.Show("No se puede utilizar el Ingrediente \"" + Row.Cells[3].Value.ToString() + "\" sin seleccionar su tipo.", "Validación de datos", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show("No se puede utilizar el Ingrediente \"" + Row.Cells[NOMBRE].Value.ToString() + "\" sin seleccionar su tipo.", "Validación de datos", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         Row.DefaultCellStyle.BackColor = Color.IndianRed;
                         res = false;
                     }
@@ -605,7 +605,7 @@ namespace GesFicCom
             else
             {
                 // Only the first attachment row is checked, for values in columns 1 and 2.
-                if (dataGridViewAdjuntos.Rows[0].Cells[1].Value == null || dataGridViewAdjuntos.Rows[0].Cells[2].Value == null)
+                if (dataGridViewAdjuntos.Rows[0].Cells[TYPEADJUNTO].Value == null || dataGridViewAdjuntos.Rows[0].Cells[PATHADJUNTO].Value == null)
                 {
                     MessageBox.Show("El campo \"Adjuntos\" es obligatorio", "Validación de datos", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     dataGridViewAdjuntos.BackgroundColor = Color.IndianRed;
@@ -699,9 +699,9 @@ namespace GesFicCom
         /// </summary>
         private void bloquearFormulario(bool valor)
         {
-            foreach (Control mycontroles in tabControl1.Controls)
+            foreach (Control pagina in tabControl1.Controls)
             {
-                mycontroles.Enabled = !valor;
+                pagina.Enabled = !valor;
             }
         }
 
@@ -835,7 +835,7 @@ namespace GesFicCom
         {
             isChange = true;
             // The TabIndex is used as the order for a new entry under the FIRE_FICHAS label.
-            ProcesarEtiqueta(comboBoxRemitente.TabIndex, comboBoxRemitente.Text.ToString(), string.Empty, FIRE_FICHAS, DES_FIRE_FICHAS);
+            ProcesarEtiqueta(comboBoxRemitente.TabIndex, comboBoxRemitente.Text, string.Empty, FIRE_FICHAS, DES_FIRE_FICHAS);
         }
 
         private void textBoxTipoUsuarioFinal_DoubleClick(object sender, EventArgs e)
@@ -911,52 +911,52 @@ namespace GesFicCom
             {
                 if (this.buttonActualizar.Enabled && this.buttonEliminar.Enabled)
                 {
-                    if (Row.Cells[1].Value.ToString().Trim() != "SU3-Telf. 24h")
+                    if (Row.Cells[TIPO].Value.ToString().Trim() != "SU3-Telf. 24h")
                     {
-                        Row.Cells[8].ReadOnly = false;
-                        Row.Cells[9].ReadOnly = false;
+                        Row.Cells[PORCENTAJE].ReadOnly = false;
+                        Row.Cells[PORCENTAJE_RANGO].ReadOnly = false;
                     }
                     else
                     {
-                        Row.Cells[8].ReadOnly = false;
+                        Row.Cells[PORCENTAJE].ReadOnly = false;
                         // 24-hour phone rows allow only column 8, not the column 9 band.
-                        Row.Cells[9].ReadOnly = true;
+                        Row.Cells[PORCENTAJE_RANGO].ReadOnly = true;
                     }
                     
                     // "Mezcla", "Peligrosidad 2", "No Clasificado"
-                    if (Row.Cells[1].Value.ToString().Trim() == "Mezcla" ||
-                        Row.Cells[1].Value.ToString().Trim() == "Peligrosidad 2" ||
-                        Row.Cells[1].Value.ToString().Trim() == "No Clasificado")
+                    if (Row.Cells[TIPO].Value.ToString().Trim() == "Mezcla" ||
+                        Row.Cells[TIPO].Value.ToString().Trim() == "Peligrosidad 2" ||
+                        Row.Cells[TIPO].Value.ToString().Trim() == "No Clasificado")
                     {
                         // Column 9's combo cell is loaded with the band list that fits the row's
                         // type. Types not named here keep their existing list.
-                        cargarComboBox((DataGridViewComboBoxCell)Row.Cells[9], "TTOXPORCENFICH.xml", "PORCENTAJE");
+                        cargarComboBox((DataGridViewComboBoxCell)Row.Cells[PORCENTAJE_RANGO], "TTOXPORCENFICH.xml", "PORCENTAJE");
                     }
                     else
                     {
-                        if (Row.Cells[1].Value.ToString().Trim() == "Peligrosidad 1")
+                        if (Row.Cells[TIPO].Value.ToString().Trim() == "Peligrosidad 1")
                         {
-                            cargarComboBox((DataGridViewComboBoxCell)Row.Cells[9], "TTOXPORCENFICH1.xml", "PORCENTAJE");
+                            cargarComboBox((DataGridViewComboBoxCell)Row.Cells[PORCENTAJE_RANGO], "TTOXPORCENFICH1.xml", "PORCENTAJE");
                         }
                     }
                 }
                 else
                 {
-                    Row.Cells[8].ReadOnly = true;
-                    Row.Cells[9].ReadOnly = true;
+                    Row.Cells[PORCENTAJE].ReadOnly = true;
+                    Row.Cells[PORCENTAJE_RANGO].ReadOnly = true;
 
                     // "Mezcla", "Peligrosidad 2", "No Clasificado"
-                    if (Row.Cells[1].Value.ToString().Trim() == "Mezcla" ||
-                        Row.Cells[1].Value.ToString().Trim() == "Peligrosidad 2" ||
-                        Row.Cells[1].Value.ToString().Trim() == "No Clasificado")
+                    if (Row.Cells[TIPO].Value.ToString().Trim() == "Mezcla" ||
+                        Row.Cells[TIPO].Value.ToString().Trim() == "Peligrosidad 2" ||
+                        Row.Cells[TIPO].Value.ToString().Trim() == "No Clasificado")
                     {
-                        cargarComboBox((DataGridViewComboBoxCell)Row.Cells[9], "TTOXPORCENFICH.xml", "PORCENTAJE");
+                        cargarComboBox((DataGridViewComboBoxCell)Row.Cells[PORCENTAJE_RANGO], "TTOXPORCENFICH.xml", "PORCENTAJE");
                     }
                     else
                     {
-                        if (Row.Cells[1].Value.ToString().Trim() == "Peligrosidad 1")
+                        if (Row.Cells[TIPO].Value.ToString().Trim() == "Peligrosidad 1")
                         {
-                            cargarComboBox((DataGridViewComboBoxCell)Row.Cells[9], "TTOXPORCENFICH1.xml", "PORCENTAJE");
+                            cargarComboBox((DataGridViewComboBoxCell)Row.Cells[PORCENTAJE_RANGO], "TTOXPORCENFICH1.xml", "PORCENTAJE");
                         }
                     }
                 }
@@ -988,7 +988,7 @@ namespace GesFicCom
         {
             // The grid reuses its editing control, so eventHookedUp stops the handlers from being
             // attached twice. They are removed when another column is edited.
-            if (dataGridView1.CurrentCell.ColumnIndex == 8)
+            if (dataGridView1.CurrentCell.ColumnIndex == PORCENTAJE)
             {
                 if (!eventHookedUp)
                 {
