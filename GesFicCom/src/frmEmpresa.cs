@@ -67,42 +67,42 @@ namespace GesFicCom
             InitializeComponent();
             // Columns are bound by position, and each DataPropertyName must match an Empresa
             // property exactly. The sort lambdas read the same properties.
-            dataGridView1.Columns[0].DataPropertyName = "selected";
+            dataGridView1.Columns[SELECTED].DataPropertyName = "selected";
             //Normbre
-            dataGridView1.Columns[1].HeaderText = "Nombre";
-            dataGridView1.Columns[1].ToolTipText = "Nombre";
-            dataGridView1.Columns[1].DataPropertyName = "nombre";
+            dataGridView1.Columns[NOMBRE].HeaderText = "Nombre";
+            dataGridView1.Columns[NOMBRE].ToolTipText = "Nombre";
+            dataGridView1.Columns[NOMBRE].DataPropertyName = "nombre";
             //Cif
-            dataGridView1.Columns[2].HeaderText = "Cif";
-            dataGridView1.Columns[2].ToolTipText = "Cif";
-            dataGridView1.Columns[2].DataPropertyName = "cif";
+            dataGridView1.Columns[CIF].HeaderText = "Cif";
+            dataGridView1.Columns[CIF].ToolTipText = "Cif";
+            dataGridView1.Columns[CIF].DataPropertyName = "cif";
             //Dirección
-            dataGridView1.Columns[3].HeaderText = "Dirección";
-            dataGridView1.Columns[3].ToolTipText = "Dirección";
-            dataGridView1.Columns[3].DataPropertyName = "direccion";
+            dataGridView1.Columns[DIRECCION].HeaderText = "Dirección";
+            dataGridView1.Columns[DIRECCION].ToolTipText = "Dirección";
+            dataGridView1.Columns[DIRECCION].DataPropertyName = "direccion";
             //Telefono
-            dataGridView1.Columns[4].HeaderText = "Teléfono";
-            dataGridView1.Columns[4].ToolTipText = "Teléfono";
-            dataGridView1.Columns[4].DataPropertyName = "telefono";
+            dataGridView1.Columns[TELEFONO].HeaderText = "Teléfono";
+            dataGridView1.Columns[TELEFONO].ToolTipText = "Teléfono";
+            dataGridView1.Columns[TELEFONO].DataPropertyName = "telefono";
             //Fax
-            dataGridView1.Columns[5].HeaderText = "Fax";
-            dataGridView1.Columns[5].ToolTipText = "Fax";
-            dataGridView1.Columns[5].DataPropertyName = "fax";
+            dataGridView1.Columns[FAX].HeaderText = "Fax";
+            dataGridView1.Columns[FAX].ToolTipText = "Fax";
+            dataGridView1.Columns[FAX].DataPropertyName = "fax";
             //Email
-            dataGridView1.Columns[6].HeaderText = "E-Mail";
-            dataGridView1.Columns[6].ToolTipText = "E-Mail";
-            dataGridView1.Columns[6].DataPropertyName = "email";
+            dataGridView1.Columns[EMAIL].HeaderText = "E-Mail";
+            dataGridView1.Columns[EMAIL].ToolTipText = "E-Mail";
+            dataGridView1.Columns[EMAIL].DataPropertyName = "email";
             //Persona Contacto
-            dataGridView1.Columns[7].HeaderText = "Persona de Contacto";
-            dataGridView1.Columns[7].ToolTipText = "Persona de Contacto";
-            dataGridView1.Columns[7].DataPropertyName = "personacontacto";
+            dataGridView1.Columns[PERSCONTACTO].HeaderText = "Persona de Contacto";
+            dataGridView1.Columns[PERSCONTACTO].ToolTipText = "Persona de Contacto";
+            dataGridView1.Columns[PERSCONTACTO].DataPropertyName = "personacontacto";
             //Cargo
-            dataGridView1.Columns[8].HeaderText = "Cargo";
-            dataGridView1.Columns[8].ToolTipText = "Cargo";
-            dataGridView1.Columns[8].DataPropertyName = "cargo";
-            dataGridView1.Columns[9].HeaderText = "Logo";
-            dataGridView1.Columns[9].ToolTipText = "Logo";
-            dataGridView1.Columns[9].DataPropertyName = "logo";
+            dataGridView1.Columns[CARGO].HeaderText = "Cargo";
+            dataGridView1.Columns[CARGO].ToolTipText = "Cargo";
+            dataGridView1.Columns[CARGO].DataPropertyName = "cargo";
+            dataGridView1.Columns[IMAGENLOGO].HeaderText = "Logo";
+            dataGridView1.Columns[IMAGENLOGO].ToolTipText = "Logo";
+            dataGridView1.Columns[IMAGENLOGO].DataPropertyName = "logo";
             // The hidden link column holds the logo's file path, bound to logofile. Column 9 only
             // shows the picture.
             dataGridView1.Columns[LOGO].DataPropertyName = "logofile";
@@ -312,7 +312,6 @@ namespace GesFicCom
                     switch (e.ColumnIndex)
                     {
                         case SELECTED:
-                            cell = new DataGridViewCheckBoxCell();
                             // The tick is read from the current row. A click on the check cell
                             // normally makes that row current.
                             cell = (DataGridViewCheckBoxCell)dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[SELECTED];
@@ -354,8 +353,7 @@ namespace GesFicCom
                         case SELECTLOGO:
                             openFileDialog1 = new OpenFileDialog();
                             // Only these four extensions are offered in the picker.
-                            string filter = "Imagenes(*.jpg; *.jpeg; *.gif; *.bmp)|*.jpg; *.jpeg; *.gif; *.bmp";
-                            openFileDialog1.Filter = filter;
+                            openFileDialog1.Filter = "Imagenes(*.jpg; *.jpeg; *.gif; *.bmp)|*.jpg; *.jpeg; *.gif; *.bmp";
                             if (openFileDialog1.ShowDialog() == DialogResult.OK)
                             {
                                 //Actualiza formulario
@@ -434,7 +432,7 @@ namespace GesFicCom
             // Column 0 is the tick column, so ticking rows never counts as a change. Entering edit
             // on any other column sets the flag before any value is compared, and nothing here
             // ever clears it.
-            if (e.ColumnIndex > 0)
+            if (e.ColumnIndex > SELECTED)
                 isChanged = true;
         }
         /// <summary>
@@ -455,7 +453,7 @@ namespace GesFicCom
             //Aqui se compara si el valor ha cambiado respecto al item seleccionado
             if (!newValue.Equals(oldValue))
             {
-                if (e.ColumnIndex > 0)
+                if (e.ColumnIndex > SELECTED)
                     isChanged = true;
             }
         }
@@ -469,7 +467,7 @@ namespace GesFicCom
             // The last row is the grid's new-row placeholder, so this puts the cursor on its
             // Nombre cell to start a new company. That row always exists, so Count - 1 is never
             // negative.
-            dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[1];
+            dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[NOMBRE];
             isChanged = true;
         }
         /// <summary>
@@ -487,7 +485,7 @@ namespace GesFicCom
             // Only the ticked rows are selected below, so a row selected by a click is not
             // removed.
             dataGridView1.ClearSelection();
-            DataGridViewCheckBoxCell cell = new DataGridViewCheckBoxCell();
+            DataGridViewCheckBoxCell cell;
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
                 // Mono keeps the new row's check cell null whatever is written to it.
@@ -543,7 +541,7 @@ namespace GesFicCom
             {
                 selected = new List<Empresa>();
                 Empresa empresa;
-                DataGridViewCheckBoxCell cell = new DataGridViewCheckBoxCell();
+                DataGridViewCheckBoxCell cell;
                 foreach (DataGridViewRow row in dataGridView1.Rows)
                 {
                     // Mono keeps the new row's check cell null whatever is written to it.
@@ -612,7 +610,7 @@ namespace GesFicCom
         /// </summary>
         private void Redibujar()
         {
-            DataGridViewCheckBoxCell cell = new DataGridViewCheckBoxCell();
+            DataGridViewCheckBoxCell cell;
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
                 // Mono keeps the new row's check cell null whatever is written to it.
