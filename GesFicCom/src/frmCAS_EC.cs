@@ -28,36 +28,36 @@ namespace GesFicCom
 
         private void buttonAceptar_Click(object sender, EventArgs e)
         {
-            string fic = null;
-            string query = null;
-            string categoria = null;
+            string fichero = null;
+            string cas = null;
+            string ec = null;
             try
             {
 
                 selectValue = string.Empty;
 
-                // A CAS number is searched as query and an EC number as categoria; the unused one
+                // A CAS number is searched through cas and an EC number through ec; the unused one
                 // stays null.
                 if (this.radioButtonCAS.Checked)
                 {
                     selectValue = this.maskedTextBoxCAS.Text;
-                    fic = "TTOXCAS.xml";
-                    query = selectValue;
+                    fichero = "TTOXCAS.xml";
+                    cas = selectValue;
                 }
                 else
                 {
                     selectValue = this.maskedTextBoxEC.Text;
-                    fic = "TTOXEC.xml";
-                    categoria = selectValue;
+                    fichero = "TTOXEC.xml";
+                    ec = selectValue;
                 }
 
                 
                 frmInfoCAS_EC frm = new frmInfoCAS_EC();
-                frm.auxTablesPath = AppDomain.CurrentDomain.BaseDirectory.ToString() + "AuxTables";
+                frm.auxTablesPath = AppDomain.CurrentDomain.BaseDirectory + "AuxTables";
 
                 // Matches are loaded before the list dialog is built, so the list is shown only
                 // when there is something to pick.
-                frm.CargaComponentes(frm.auxTablesPath, fic, query, categoria,true);
+                frm.CargaComponentes(frm.auxTablesPath, fichero, cas, ec,true);
                 if (frm.componentes.Count > 0)
                 {
                     if (frm.ShowDialog() == DialogResult.OK)
@@ -76,7 +76,7 @@ namespace GesFicCom
                 {
                     // With no match, the dialog still returns OK, carrying the typed number and
                     // null for the other fields.
-                    selectComponente = new Componente_Cas_Ec(false, categoria, query, null, null);
+                    selectComponente = new Componente_Cas_Ec(false, ec, cas, null, null);
                     this.DialogResult = DialogResult.OK;
                 }
                 frm.Dispose();

@@ -54,7 +54,7 @@ namespace GesFicCom
 
             try
             {
-                if (System.IO.File.Exists(filePath) == false)
+                if (!System.IO.File.Exists(filePath))
                 {
                     MessageBox.Show("El fichero \"" + fileName + "\" no existe.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;

@@ -69,31 +69,31 @@ namespace GesFicCom
 
             //(HOJA DATOS)=======================================================================================
             //ASOCIACION CAMPOS "DATATABLE"(LISTA COMPONENTES)=======================================================================================
-            dataGridView1.Columns[0].DataPropertyName = "selected";   //seleccion   
-            dataGridView1.Columns[1].HeaderText = "Tipo Ingrediente";
-            dataGridView1.Columns[1].ToolTipText = "Tipo Ingrediente";
-            dataGridView1.Columns[1].DataPropertyName = "tipo";
-            dataGridView1.Columns[3].HeaderText = "Denominación";
-            dataGridView1.Columns[3].ToolTipText = "Denominación";
-            dataGridView1.Columns[3].DataPropertyName = "quimica";
-            dataGridView1.Columns[4].HeaderText = "INCI / Denominación Farmacopea";
-            dataGridView1.Columns[4].ToolTipText = "INCI / Denominación Farmacopea";
-            dataGridView1.Columns[4].DataPropertyName = "inci";
-            dataGridView1.Columns[2].HeaderText = "CAS / EC";
-            dataGridView1.Columns[2].ToolTipText = "CAS / EC";
-            dataGridView1.Columns[2].DataPropertyName = "ncas";
-            dataGridView1.Columns[5].HeaderText = "Familia Química Toxicológica";         
-            dataGridView1.Columns[5].ToolTipText = "Familia Química Toxicológica";
-            dataGridView1.Columns[5].DataPropertyName = "familia";
-            dataGridView1.Columns[7].HeaderText = "Información Adicional";            
-            dataGridView1.Columns[7].ToolTipText = "Información Adicional";
-            dataGridView1.Columns[7].DataPropertyName = "infoadicional";
-            dataGridView1.Columns[6].HeaderText = "Clasificación CLP";
-            dataGridView1.Columns[6].ToolTipText = "Clasificacion CLP";
-            dataGridView1.Columns[6].DataPropertyName = "clp";
-            dataGridView1.Columns[8].HeaderText = "Porcentaje";
-            dataGridView1.Columns[8].ToolTipText = "Porcentaje";
-            dataGridView1.Columns[8].DataPropertyName = "porcentaje";         
+            dataGridView1.Columns[SELECTED].DataPropertyName = "selected";   //seleccion   
+            dataGridView1.Columns[TIPO].HeaderText = "Tipo Ingrediente";
+            dataGridView1.Columns[TIPO].ToolTipText = "Tipo Ingrediente";
+            dataGridView1.Columns[TIPO].DataPropertyName = "tipo";
+            dataGridView1.Columns[NOMBRE].HeaderText = "Denominación";
+            dataGridView1.Columns[NOMBRE].ToolTipText = "Denominación";
+            dataGridView1.Columns[NOMBRE].DataPropertyName = "quimica";
+            dataGridView1.Columns[FARMACOPEA].HeaderText = "INCI / Denominación Farmacopea";
+            dataGridView1.Columns[FARMACOPEA].ToolTipText = "INCI / Denominación Farmacopea";
+            dataGridView1.Columns[FARMACOPEA].DataPropertyName = "inci";
+            dataGridView1.Columns[CAS].HeaderText = "CAS / EC";
+            dataGridView1.Columns[CAS].ToolTipText = "CAS / EC";
+            dataGridView1.Columns[CAS].DataPropertyName = "ncas";
+            dataGridView1.Columns[FAMILIA].HeaderText = "Familia Química Toxicológica";         
+            dataGridView1.Columns[FAMILIA].ToolTipText = "Familia Química Toxicológica";
+            dataGridView1.Columns[FAMILIA].DataPropertyName = "familia";
+            dataGridView1.Columns[INFORMACION_ADICIONAL].HeaderText = "Información Adicional";            
+            dataGridView1.Columns[INFORMACION_ADICIONAL].ToolTipText = "Información Adicional";
+            dataGridView1.Columns[INFORMACION_ADICIONAL].DataPropertyName = "infoadicional";
+            dataGridView1.Columns[CLP].HeaderText = "Clasificación CLP";
+            dataGridView1.Columns[CLP].ToolTipText = "Clasificacion CLP";
+            dataGridView1.Columns[CLP].DataPropertyName = "clp";
+            dataGridView1.Columns[PORCENTAJE_RANGO].HeaderText = "Porcentaje";
+            dataGridView1.Columns[PORCENTAJE_RANGO].ToolTipText = "Porcentaje";
+            dataGridView1.Columns[PORCENTAJE_RANGO].DataPropertyName = "porcentaje";         
             dataGridView1.CellEnter += FilaNueva.Entrar;
             //=======================================================================================
         }
@@ -273,10 +273,9 @@ namespace GesFicCom
         {
             try
             {
-                if (e.ColumnIndex == 0)
+                if (e.ColumnIndex == SELECTED)
                 {
-                    DataGridViewCheckBoxCell check = new DataGridViewCheckBoxCell();
-                    check = (DataGridViewCheckBoxCell)(dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0]);
+                    DataGridViewCheckBoxCell check = (DataGridViewCheckBoxCell)(dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[SELECTED]);
                     // An unset check counts as unchecked. The switch then compares the boolean's
                     // text, "True" or "False".
                     if (check.Value == null) check.Value = false;
@@ -319,7 +318,7 @@ namespace GesFicCom
 
             // Column 0 is the check box and never counts as a change. Any other edit marks the
             // form dirty as soon as it starts, even if the value ends up the same.
-            if (e.ColumnIndex > 0)
+            if (e.ColumnIndex > SELECTED)
             {
                 isChanged = true;
             }
@@ -340,7 +339,7 @@ namespace GesFicCom
                     oldValue = string.Empty;
                 }
 
-                if (!newValue.Equals(oldValue) && (e.ColumnIndex > 0))
+                if (!newValue.Equals(oldValue) && (e.ColumnIndex > SELECTED))
                 {
                     isChanged = true;
                 }
@@ -506,7 +505,7 @@ namespace GesFicCom
 
             // The save prompt comes before the empty-selection check, so changes can be saved even
             // when nothing usable was chosen.
-            if (isChanged == true)
+            if (isChanged)
             {
                 DialogResult result = MessageBox.Show("¿Desea Guardar los cambios?", "Gestión de Ingredientes", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (result.Equals(DialogResult.Yes))
@@ -618,14 +617,14 @@ namespace GesFicCom
                         // A registered substance fills name and CLP from the registry and locks
                         // the name. CLP stays editable only when the EC option was used. A free
                         // code unlocks both fields.
-                        if (f.selectComponente.selected == true)
+                        if (f.selectComponente.selected)
                         {
                             dataGridView1.Rows[e.RowIndex].Cells[CAS].Value = f.selectValue;
                             dataGridView1.Rows[e.RowIndex].Cells[NOMBRE].Value = f.selectComponente.quimica;
                             dataGridView1.Rows[e.RowIndex].Cells[CLP].Value = f.selectComponente.clp;
                             dataGridView1.Rows[e.RowIndex].Cells[NOMBRE].ReadOnly = true;
 
-                            if (f.radioButtonEC.Checked == true)
+                            if (f.radioButtonEC.Checked)
                             {
                                 dataGridView1.Rows[e.RowIndex].Cells[CLP].ReadOnly = false;
                             }
@@ -965,10 +964,10 @@ namespace GesFicCom
                 if (rowIndex >= 0)
                 {
                     //comprobación de nulos
-                    if (dataGridView1.Rows[rowIndex].Cells[6].Value != null)
+                    if (dataGridView1.Rows[rowIndex].Cells[CLP].Value != null)
                     {
                         //comprobación de valor vacío
-                        if (!dataGridView1.Rows[rowIndex].Cells[6].Value.Equals(""))
+                        if (!dataGridView1.Rows[rowIndex].Cells[CLP].Value.Equals(""))
                         {
                             //tipo peligrosidad CLP
                             bool clpWarning = false;
@@ -983,7 +982,7 @@ namespace GesFicCom
                             bool isMezcla = false;
                             // A row typed "Mezcla" keeps its type and its type cell is not locked
                             // here.
-                            if (dataGridView1.Rows[rowIndex].Cells[1].Value != null && dataGridView1.Rows[rowIndex].Cells[1].Value.Equals("Mezcla"))
+                            if (dataGridView1.Rows[rowIndex].Cells[TIPO].Value != null && dataGridView1.Rows[rowIndex].Cells[TIPO].Value.Equals("Mezcla"))
                             {
                                 isMezcla = true;
                             }
@@ -993,18 +992,18 @@ namespace GesFicCom
                             {
                                 if (clpWarning)
                                 {
-                                    dataGridView1.Rows[rowIndex].Cells[1].Value = "Peligrosidad 1";
+                                    dataGridView1.Rows[rowIndex].Cells[TIPO].Value = "Peligrosidad 1";
                                 }
                                 else if (valor.ToUpper().Contains("NO CLASIFICADO"))
                                 {
-                                    dataGridView1.Rows[rowIndex].Cells[1].Value = "No Clasificado";
+                                    dataGridView1.Rows[rowIndex].Cells[TIPO].Value = "No Clasificado";
                                 }
                                 else
                                 {
-                                    dataGridView1.Rows[rowIndex].Cells[1].Value = "Peligrosidad 2";
+                                    dataGridView1.Rows[rowIndex].Cells[TIPO].Value = "Peligrosidad 2";
                                 }
 
-                                dataGridView1.Rows[rowIndex].Cells[1].ReadOnly = true;
+                                dataGridView1.Rows[rowIndex].Cells[TIPO].ReadOnly = true;
                             }
                             
                         }
@@ -1012,7 +1011,7 @@ namespace GesFicCom
                         {
                             // An empty CLP only unlocks the type for manual choice. A null CLP
                             // leaves the row untouched.
-                            dataGridView1.Rows[rowIndex].Cells[1].ReadOnly = false;
+                            dataGridView1.Rows[rowIndex].Cells[TIPO].ReadOnly = false;
                         }
                     }
                 }
@@ -1021,23 +1020,23 @@ namespace GesFicCom
                     foreach (DataGridViewRow row in dataGridView1.Rows)
                     {
                         //comprobación de nulos
-                        if (row.Cells[6].Value != null)
+                        if (row.Cells[CLP].Value != null)
                         {
                             //comprobación de valor vacío
-                            if (!row.Cells[6].Value.ToString().Equals(""))
+                            if (!row.Cells[CLP].Value.ToString().Equals(""))
                             {
                                 //tipo peligrosidad CLP
                                 bool clpWarning = false;
                                 foreach (string item in clpWarning1)
                                 {
-                                    if (row.Cells[6].Value.ToString().Contains(item))
+                                    if (row.Cells[CLP].Value.ToString().Contains(item))
                                     {
                                         clpWarning = true;
                                     }
                                 }
 
                                 bool isMezcla = false;
-                                if (row.Cells[1].Value != null && row.Cells[1].Value.Equals("Mezcla"))
+                                if (row.Cells[TIPO].Value != null && row.Cells[TIPO].Value.Equals("Mezcla"))
                                 {
                                     isMezcla = true;
                                 }
@@ -1047,23 +1046,23 @@ namespace GesFicCom
                                     //comprobación de peligrosidad o mezcla
                                     if (clpWarning)
                                     {
-                                        row.Cells[1].Value = "Peligrosidad 1";
+                                        row.Cells[TIPO].Value = "Peligrosidad 1";
                                     }
-                                    else if (row.Cells[6].Value.ToString().ToUpper().Contains("NO CLASIFICADO"))
+                                    else if (row.Cells[CLP].Value.ToString().ToUpper().Contains("NO CLASIFICADO"))
                                     {
-                                        row.Cells[1].Value = "No Clasificado";
+                                        row.Cells[TIPO].Value = "No Clasificado";
                                     }
                                     else
                                     {
-                                        row.Cells[1].Value = "Peligrosidad 2";
+                                        row.Cells[TIPO].Value = "Peligrosidad 2";
                                     }
                                     
-                                    row.Cells[1].ReadOnly = true;
+                                    row.Cells[TIPO].ReadOnly = true;
                                 }
                             }
                             else
                             {
-                                row.Cells[1].ReadOnly = false;
+                                row.Cells[TIPO].ReadOnly = false;
                             }
                         }
                     }
@@ -1111,11 +1110,11 @@ namespace GesFicCom
                             //carga información en la tabla
                             frmInfoCAS_EC cas_ec = new frmInfoCAS_EC();
                             // Uses the AuxTables folder next to the executable, not auxTablesPath.
-                            cas_ec.auxTablesPath = AppDomain.CurrentDomain.BaseDirectory.ToString() + "AuxTables";
+                            cas_ec.auxTablesPath = AppDomain.CurrentDomain.BaseDirectory + "AuxTables";
                             cas_ec.CargaComponentes(cas_ec.auxTablesPath, nameFile, cas, ec, false);
                             // A code found in the registry locks the name. CLP is locked only for
                             // CAS matches, and EC rows always keep CLP editable.
-                            bool active = (cas_ec.componentes.Count > 0) ? true : false;
+                            bool active = cas_ec.componentes.Count > 0;
 
                             //comprueba si campo TIPO ha de activarse o no
                             row.Cells[NOMBRE].ReadOnly = active;
@@ -1140,7 +1139,7 @@ namespace GesFicCom
 
         private void frmInfoComponente_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (isChanged == true)
+            if (isChanged)
             {
                 DialogResult result = MessageBox.Show("¿Desea Guardar los cambios?", "Gestión de Ingredientes", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (result.Equals(DialogResult.Yes))
