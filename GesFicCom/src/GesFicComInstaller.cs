@@ -32,11 +32,11 @@ namespace GesFicCom
         {
             base.Install(stateSaver);
             // The fallbacks before the try stay where a parameter is missing.
-            string path = AppDomain.CurrentDomain.BaseDirectory.ToString();
+            string path = AppDomain.CurrentDomain.BaseDirectory;
             string empresa_name = string.Empty;
             string empresa_logo = string.Empty;
             string publickey = string.Empty;
-            string folder = string.Empty;
+            string rutaConfig = string.Empty;
 
             try
             {
@@ -46,28 +46,28 @@ namespace GesFicCom
                 publickey = Context.Parameters["PublicKey"] ?? publickey;
                 // assemblypath is the full path of the installed executable; the config file sits
                 // next to it.
-                folder = Context.Parameters["assemblypath"];
+                rutaConfig = Context.Parameters["assemblypath"];
 
                 StringBuilder fileconfig = new StringBuilder();
-                fileconfig.Append(folder);
+                fileconfig.Append(rutaConfig);
                 // Stripping the executable name keeps the trailing backslash, so appending gives
                 // the sibling file, e.g. C:\App\GesFicCom.exe becomes C:\App\GesFicCom.exe.config.
                 fileconfig.Replace("GesFicCom.exe", string.Empty);
                 fileconfig.Append("GesFicCom.exe.config");
-                folder = fileconfig.ToString();
+                rutaConfig = fileconfig.ToString();
 
-                XDocument Fichero = XDocument.Load(folder);
+                XDocument Fichero = XDocument.Load(rutaConfig);
                 // Takes every child of appSettings; a configuration element without appSettings
                 // throws here and lands in the catch.
-                var pestanas = Fichero.Descendants("configuration")
+                var configuraciones = Fichero.Descendants("configuration")
                        .Select(datos => new
                        {
                            adds = datos.Element("appSettings").Elements()
                        });
 
-                foreach (var listado in pestanas)
+                foreach (var configuracion in configuraciones)
                 {
-                    foreach (var add in listado.adds)
+                    foreach (var add in configuracion.adds)
                     {
                         // Only entries carrying both key and value are touched; keys not listed in
                         // the switch keep their values.
@@ -93,7 +93,7 @@ namespace GesFicCom
                 }
                 // Saving happens only after every matching key is set, so a failure earlier leaves
                 // the file unchanged.
-                Fichero.Save(folder);
+                Fichero.Save(rutaConfig);
             }
             catch (Exception ex)
             {

@@ -42,7 +42,7 @@ namespace GesFicCom
 
                 for (int i = 0; i <= (treeViewDatos.Nodes.Count - 1); i++)
                 {
-                    if (treeViewDatos.Nodes[i].Checked == true)
+                    if (treeViewDatos.Nodes[i].Checked)
                     {
                         if (selectValue == string.Empty)
                         {
@@ -53,8 +53,7 @@ namespace GesFicCom
                             selectValue = selectValue + "\r\n" + treeViewDatos.Nodes[i].Text;
                         }
                         //Validación de subnodos
-                        TreeNode nodos = treeViewDatos.Nodes[i];
-                        ValidateNode(nodos);
+                        ValidateNode(treeViewDatos.Nodes[i]);
                     }
                 }
 
@@ -97,7 +96,7 @@ namespace GesFicCom
                         // can find the parent by path. For lines "A", "B" with B under A, "A"
                         // stays "A" at root level, then "B" becomes "A\B". A grandchild of B can
                         // then match against "A\B".
-                        if (lineas.Contains(nodo.Text.Trim()) == true)
+                        if (lineas.Contains(nodo.Text.Trim()))
                         {
                             //Se elimina para no repetir y perder la posición
                             lineas[lineas.IndexOf(nodo.Text.Trim())] = nodo.FullPath;
@@ -156,18 +155,18 @@ namespace GesFicCom
                 switch (tipo.ToString())
                 {
                     case "PRODUCTOS":
-                        XmlDocument xmlNode = new XmlDocument();
+                        XmlDocument xmlDoc = new XmlDocument();
                         // External DTDs or entities are not resolved while loading.
-                        xmlNode.XmlResolver = null;
-                        xmlNode.Load(filePath);
-                        if (xmlNode.DocumentElement.HasChildNodes == true)
+                        xmlDoc.XmlResolver = null;
+                        xmlDoc.Load(filePath);
+                        if (xmlDoc.DocumentElement.HasChildNodes)
                         {
-                            XmlNodeList rootNode = xmlNode.DocumentElement.ChildNodes;
+                            XmlNodeList rootNode = xmlDoc.DocumentElement.ChildNodes;
                             for (int i = 0; i <= (rootNode.Count - 1); i++)
                             {
                                 // Every child node must carry a NOMBRE attribute. Comments or text
                                 // nodes have null Attributes, so the catch aborts the load.
-                                XmlNode childNode = xmlNode.DocumentElement.ChildNodes[i];
+                                XmlNode childNode = xmlDoc.DocumentElement.ChildNodes[i];
                                 TreeNode tmp = new TreeNode();
 
                                 tmp.Text = childNode.Attributes.GetNamedItem("NOMBRE").Value;
@@ -177,7 +176,7 @@ namespace GesFicCom
                                 treeViewDatos.Nodes.Add(tmp);
                                 // FullPath is only available once the node belongs to a tree, so
                                 // Name is reassigned after Add.
-                                tmp.Name = tmp.FullPath.ToString();
+                                tmp.Name = tmp.FullPath;
 
                                 AddNode(childNode, tmp);
                             }
@@ -187,15 +186,15 @@ namespace GesFicCom
                         st = datos.Descendants("CLASIFICACION").Select(datos1 => datos1.Attribute("NOMBRE").Value).ToList();
                         break;
                     case "CLASIFICACIONES_CLP":
-                        xmlNode = new XmlDocument();
-                        xmlNode.XmlResolver = null;
-                        xmlNode.Load(filePath);
-                        if (xmlNode.DocumentElement.HasChildNodes == true)
+                        xmlDoc = new XmlDocument();
+                        xmlDoc.XmlResolver = null;
+                        xmlDoc.Load(filePath);
+                        if (xmlDoc.DocumentElement.HasChildNodes)
                         {
-                            XmlNodeList rootNode = xmlNode.DocumentElement.ChildNodes;
+                            XmlNodeList rootNode = xmlDoc.DocumentElement.ChildNodes;
                             for (int i = 0; i <= (rootNode.Count - 1); i++)
                             {
-                                XmlNode childNode = xmlNode.DocumentElement.ChildNodes[i];
+                                XmlNode childNode = xmlDoc.DocumentElement.ChildNodes[i];
                                 TreeNode tmp = new TreeNode();
 
                                 tmp.Text = childNode.Attributes.GetNamedItem("NOMBRE").Value;
@@ -203,7 +202,7 @@ namespace GesFicCom
                                 tmp.ToolTipText = childNode.Attributes.GetNamedItem("NOMBRE").Value;
 
                                 treeViewDatos.Nodes.Add(tmp);
-                                tmp.Name = tmp.FullPath.ToString();
+                                tmp.Name = tmp.FullPath;
 
                                 AddNode(childNode, tmp);
                             }
@@ -237,7 +236,7 @@ namespace GesFicCom
                         tmp.ToolTipText = s;
 
                         treeViewDatos.Nodes.Add(tmp);
-                        tmp.Name = tmp.FullPath.ToString();
+                        tmp.Name = tmp.FullPath;
                     }
 
                     treeViewDatos.ExpandAll();
@@ -256,7 +255,7 @@ namespace GesFicCom
         {
             try
             {
-                if (inXmlNode.HasChildNodes == true)
+                if (inXmlNode.HasChildNodes)
                 {
                     XmlNodeList nodeList = inXmlNode.ChildNodes;
                     // An exception in this loop skips the rest of this level's siblings but leaves
@@ -271,12 +270,11 @@ namespace GesFicCom
                         tmp.ToolTipText = xNode.Attributes.GetNamedItem("NOMBRE").Value;
 
                         inTreeNode.Nodes.Add(tmp);
-                        tmp.Name = tmp.FullPath.ToString();
+                        tmp.Name = tmp.FullPath;
 
                         // Index i matches tmp because each XML child adds exactly one tree node,
                         // in order.
-                        TreeNode mbb = inTreeNode.Nodes[i];
-                        AddNode(xNode, mbb);
+                        AddNode(xNode, inTreeNode.Nodes[i]);
                     }
                 }
                 else
@@ -290,28 +288,28 @@ namespace GesFicCom
             }
         }
 
-        private void ValidateNode(TreeNode inXmlNode)
+        private void ValidateNode(TreeNode inTreeNode)
         {
             try
             {
-                if (inXmlNode.Nodes.Count > 0)
+                if (inTreeNode.Nodes.Count > 0)
                 {
-                    for (int i = 0; i <= (inXmlNode.Nodes.Count - 1); i++)
+                    for (int i = 0; i <= (inTreeNode.Nodes.Count - 1); i++)
                     {
-                        TreeNode nodos = inXmlNode.Nodes[i];
+                        TreeNode nodo = inTreeNode.Nodes[i];
                         // A ticked child under an unticked parent is left out, because unticking a
                         // parent does not untick its children.
-                        if (nodos.Checked == true && nodos.Parent.Checked == true)
+                        if (nodo.Checked && nodo.Parent.Checked)
                         {
                             if (selectValue == string.Empty)
                             {
-                                selectValue = nodos.Text;
+                                selectValue = nodo.Text;
                             }
                             else
                             {
-                                selectValue = selectValue + "\r\n" + nodos.Text;
+                                selectValue = selectValue + "\r\n" + nodo.Text;
                             }
-                            ValidateNode(nodos);
+                            ValidateNode(nodo);
                         }
                     }
                 }
@@ -322,20 +320,20 @@ namespace GesFicCom
             }
         }
 
-        private void CheckNode(TreeNode inXmlNode, List<string> lineas)
+        private void CheckNode(TreeNode inTreeNode, List<string> lineas)
         {
             try
             {
-                if (inXmlNode.Nodes.Count > 0)
+                if (inTreeNode.Nodes.Count > 0)
                 {
-                    for (int i = 0; i <= (inXmlNode.Nodes.Count - 1); i++)
+                    for (int i = 0; i <= (inTreeNode.Nodes.Count - 1); i++)
                     {
-                        TreeNode nodo = inXmlNode.Nodes[i];
+                        TreeNode nodo = inTreeNode.Nodes[i];
                         Console.WriteLine(nodo.FullPath + ":" + nodo.Nodes.Count);
                         // A child is pre-ticked only when its parent's path is among the lines,
                         // its own text is too, and the parent is already ticked. Unlike the root
                         // level, the text is not trimmed here.
-                        if (lineas.Contains(nodo.Parent.FullPath) == true && lineas.Contains(nodo.Text) == true && nodo.Parent.Checked == true)
+                        if (lineas.Contains(nodo.Parent.FullPath) && lineas.Contains(nodo.Text) && nodo.Parent.Checked)
                         {
                             //Se elimina para no repetir y perder la posición
                             lineas[lineas.IndexOf(nodo.Text)] = nodo.FullPath;
@@ -370,7 +368,7 @@ namespace GesFicCom
         {
             if (e.Node.Parent != null)
             {
-                if (e.Node.Checked == true)
+                if (e.Node.Checked)
                 {
                     NodeParentsCheck(e.Node);
                 }
@@ -413,7 +411,7 @@ namespace GesFicCom
                 // Walks the Count siblings from FirstNode. If Count is zero, the node is unticked.
                 for (int i = 1; i <= Node.Nodes.Count; i++)
                 {
-                    if (hijo.Checked == true)
+                    if (hijo.Checked)
                     {
                         marcado = true;
                         break;

@@ -41,13 +41,12 @@ namespace GesFicCom
                 toolTip1.SetToolTip(buttonMarcar, "Marcar Todos");
             }
 
-            List<CheckBox> c = obtenerElements();
-            foreach (CheckBox x in c)
+            foreach (CheckBox casilla in obtenerElements())
             {
                 // Disabled boxes keep their designer state. The CIF boxes instead follow their
                 // partner boxes through the CheckedChanged handlers.
-                if (x.Enabled)
-                    x.Checked = selectAll;
+                if (casilla.Enabled)
+                    casilla.Checked = selectAll;
             }
         }
 
@@ -57,7 +56,7 @@ namespace GesFicCom
         /// </summary>
         private List<CheckBox> obtenerElements()
         {
-            List<CheckBox> cCheckL = new List<CheckBox>();
+            List<CheckBox> casillas = new List<CheckBox>();
 
             try
             {
@@ -72,7 +71,7 @@ namespace GesFicCom
                             if (c2.GetType() == typeof(CheckBox))
                             {
                                 cch = (CheckBox)c2;
-                                cCheckL.Add(cch);
+                                casillas.Add(cch);
                                 System.Console.WriteLine(cch.Checked);
                             }
                         }
@@ -84,7 +83,7 @@ namespace GesFicCom
                 MessageBox.Show(ex.Message);
             }
             
-            return cCheckL;
+            return casillas;
         }
 
         /// <summary>
@@ -95,15 +94,14 @@ namespace GesFicCom
         {
             elementsCopy = new List<string>();
 
-            List<CheckBox> c = obtenerElements();
-            foreach (CheckBox x in c)
+            foreach (CheckBox casilla in obtenerElements())
             {
-                if (x.Checked)
-                    elementsCopy.Add((string)x.Tag);
+                if (casilla.Checked)
+                    elementsCopy.Add((string)casilla.Tag);
             }
 
             // This key is added whatever is ticked, so with nothing ticked the list holds only it.
-            elementsCopy.Add("..FECR:");
+            elementsCopy.Add(frmFicha.FECR_FICHAS);
         }
 
         private void checkBoxRespon_CheckedChanged(object sender, EventArgs e)

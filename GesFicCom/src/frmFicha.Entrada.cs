@@ -74,12 +74,12 @@ namespace GesFicCom
         {
             // Same rule as the grid: the pH box takes a value or range, so comparison brackets are
             // stripped as soon as they are typed.
-            if (textBoxPh.Text.Contains("<") == true)
+            if (textBoxPh.Text.Contains("<"))
             {
                 MessageBox.Show("Valor no válido. Ponga usted un valor o rango", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 textBoxPh.Text = textBoxPh.Text.Replace("<", "");
             }
-            if (textBoxPh.Text.Contains(">") == true)
+            if (textBoxPh.Text.Contains(">"))
             {
                 MessageBox.Show("Valor no válido. Ponga usted un valor o rango", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 textBoxPh.Text = textBoxPh.Text.Replace(">", "");

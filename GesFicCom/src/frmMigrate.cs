@@ -62,11 +62,11 @@ namespace GesFicCom
                     {
                         // This relies on BaseDirectory ending in a backslash, e.g. "C:\App\" gives
                         // "C:\App\Validate\Fichas.xsd".
-                        schemaFile = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Validate\" + schema_Fichas;
+                        schemaFile = AppDomain.CurrentDomain.BaseDirectory + @"Validate\" + schema_Fichas;
                     }
                     else if (this.accion.Equals(TYPES.INGREDIENTES))
                     {
-                        schemaFile = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Validate\" + schema_Ingredientes;
+                        schemaFile = AppDomain.CurrentDomain.BaseDirectory + @"Validate\" + schema_Ingredientes;
                     }
                     // For any other accion, schemaFile stays null and neither branch below runs,
                     // so schema is only used where it was built.
@@ -85,7 +85,7 @@ namespace GesFicCom
                             // an invalid file writes nothing.
                             ficha.cargarFicha(null, textBoxFile.Text, title);
                             // llamada a guardar la ficha
-                            ficha.guardarFicha(path, AppDomain.CurrentDomain.BaseDirectory.ToString() + @"ListView\", textBoxFile.Text, true, null);
+                            ficha.guardarFicha(path, AppDomain.CurrentDomain.BaseDirectory + @"ListView\", textBoxFile.Text, true, null);
                         }
                         else
                         {
@@ -122,13 +122,13 @@ namespace GesFicCom
                 string sourcePath = null;
                 if (this.accion.Equals(TYPES.FICHAS))
                 {
-                    sourcePath = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Ficheros\Fichas\";
+                    sourcePath = AppDomain.CurrentDomain.BaseDirectory + @"Ficheros\Fichas\";
                 }
                 else if (this.accion.Equals(TYPES.INGREDIENTES))
                 {
                     // Ingredient files are browsed from the same ListView\ folder that
                     // guardarFicha receives above.
-                    sourcePath = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"ListView\";
+                    sourcePath = AppDomain.CurrentDomain.BaseDirectory + @"ListView\";
                 }
                 OpenFileDialog dlg = new OpenFileDialog();
                 // With RestoreDirectory false, the process current directory may stay where the
@@ -136,8 +136,7 @@ namespace GesFicCom
                 // on it.
                 dlg.RestoreDirectory = false;
                 dlg.InitialDirectory = sourcePath;
-                String FILTER = "Datos(*.xml)|*.xml";
-                dlg.Filter = FILTER;
+                dlg.Filter = "Datos(*.xml)|*.xml";
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     // A cancelled dialog leaves the previous selection in place.
