@@ -75,12 +75,12 @@ namespace GesFicCom
             this.dataGridView1.Columns[PORCENTAJE_RANGO].DataPropertyName = "porcentaje";            
             
             this.dataGridViewAdjuntos.Columns[SELECTED].DataPropertyName = "selected";
-            this.dataGridViewAdjuntos.Columns[TYPEADJUNTO].HeaderText = "Tipo de Adjunto";
-            this.dataGridViewAdjuntos.Columns[TYPEADJUNTO].ToolTipText = "Tipo de Adjunto";
-            this.dataGridViewAdjuntos.Columns[TYPEADJUNTO].DataPropertyName = "tipo";
-            this.dataGridViewAdjuntos.Columns[PATHADJUNTO].HeaderText = "Ruta de Acceso";
-            this.dataGridViewAdjuntos.Columns[PATHADJUNTO].ToolTipText = "Ruta de Acceso";
-            this.dataGridViewAdjuntos.Columns[PATHADJUNTO].DataPropertyName = "path";
+            this.dataGridViewAdjuntos.Columns[(int)COLUMN_INDEX_ADJUNTOS.Tipo].HeaderText = "Tipo de Adjunto";
+            this.dataGridViewAdjuntos.Columns[(int)COLUMN_INDEX_ADJUNTOS.Tipo].ToolTipText = "Tipo de Adjunto";
+            this.dataGridViewAdjuntos.Columns[(int)COLUMN_INDEX_ADJUNTOS.Tipo].DataPropertyName = "tipo";
+            this.dataGridViewAdjuntos.Columns[(int)COLUMN_INDEX_ADJUNTOS.Path].HeaderText = "Ruta de Acceso";
+            this.dataGridViewAdjuntos.Columns[(int)COLUMN_INDEX_ADJUNTOS.Path].ToolTipText = "Ruta de Acceso";
+            this.dataGridViewAdjuntos.Columns[(int)COLUMN_INDEX_ADJUNTOS.Path].DataPropertyName = "path";
             this.dataGridViewAdjuntos.CellEnter += FilaNueva.Entrar;
 
             cargarToolTips();

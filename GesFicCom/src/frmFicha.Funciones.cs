@@ -71,7 +71,7 @@ namespace GesFicCom
             {
                 // Moves the current cell to column 1 of the last row, the row where a new
                 // attachment is entered.
-                dataGridViewAdjuntos.CurrentCell = dataGridViewAdjuntos.Rows[dataGridViewAdjuntos.Rows.Count - 1].Cells[TYPEADJUNTO];
+                dataGridViewAdjuntos.CurrentCell = dataGridViewAdjuntos.Rows[dataGridViewAdjuntos.Rows.Count - 1].Cells[(int)COLUMN_INDEX_ADJUNTOS.Tipo];
             }
             catch (Exception ex)
             {
@@ -605,7 +605,7 @@ namespace GesFicCom
             else
             {
                 // Only the first attachment row is checked, for values in columns 1 and 2.
-                if (dataGridViewAdjuntos.Rows[0].Cells[TYPEADJUNTO].Value == null || dataGridViewAdjuntos.Rows[0].Cells[PATHADJUNTO].Value == null)
+                if (dataGridViewAdjuntos.Rows[0].Cells[(int)COLUMN_INDEX_ADJUNTOS.Tipo].Value == null || dataGridViewAdjuntos.Rows[0].Cells[(int)COLUMN_INDEX_ADJUNTOS.Path].Value == null)
                 {
                     MessageBox.Show("El campo \"Adjuntos\" es obligatorio", "Validación de datos", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     dataGridViewAdjuntos.BackgroundColor = Color.IndianRed;
